@@ -14,10 +14,10 @@ using DevExpress.XtraTreeList.ViewInfo;
 
 using ImportConfig.PackageUI;
 
-using AdPackage = ImportConfig.PackageUI.AdPackage;
-using CsvPackage = ImportConfig.PackageUI.CsvPackage;
-using DbPackage = ImportConfig.PackageUI.DbPackage;
-using XmlPackage = ImportConfig.PackageUI.XmlPackage;
+using AdPackage = ImportConfig.AdPackage;
+using CsvPackage = ImportConfig.CsvPackage;
+using DbPackage = ImportConfig.DbPackage;
+using XmlPackage = ImportConfig.XmlPackage;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList.Nodes;
 
