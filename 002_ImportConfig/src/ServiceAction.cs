@@ -1,0 +1,12 @@
+namespace ImportConfig
+{
+    /// <summary>
+    /// What the FrmServiceControl button does to the service.
+    /// </summary>
+    public enum ServiceAction
+    {
+        Ignore,
+        Start,
+        Stop
+    }
+}
