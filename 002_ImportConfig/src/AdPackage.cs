@@ -89,7 +89,7 @@ namespace ImportConfig
                 keys["BasePath"] = BasePath;
                 keys["UserName"]  = Util.EncryptUsingLb(UserName);
                 keys["Password"]  = Util.EncryptUsingLb(Password);
-                keys["AdAuthLevel"] = AdAuthentication.ToString();
+                keys["AdAuth"] = AdAuthentication.ToString();
             }
             return result;
         }

@@ -175,8 +175,8 @@ namespace ImportConfig
 
                 if (item.ContainsKey("PkgLastRun"))
                 {
-                    package.NextRunText = item["PkgLastRun"];
-                    lblLastRun.Text = package.NextRunText;
+                    package.LastRunText = item["PkgLastRun"];
+                    lblLastRun.Text = package.LastRunText;
                 }
 
                 package.Modified = lModified;
