@@ -58,7 +58,7 @@ namespace Tests
             using (var zip = ZipFile.OpenRead(w.P("install/OpenDx_RelocatedFiles.zip")))
             {
                 Assert.Equal(new[] { "DNAImport_Changes_1.csv", "Import.log", "ImportSettings.ini", "Samples/s.csv", "Scripts/in.vbs", "Scripts/out.vbs" },
-                    zip.Entries.Select(e => e.FullName).Distinct().OrderBy(n => n, StringComparer.Ordinal));
+                    zip.Entries.Select(e => e.FullName).OrderBy(n => n, StringComparer.Ordinal));
             }
             Assert.Equal(new[] { "OpenDx_RelocatedFiles.zip", "Relocate.log" },
                 Directory.GetFiles(w.P("install"), "*", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(n => n));

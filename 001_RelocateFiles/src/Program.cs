@@ -213,7 +213,6 @@ namespace RelocateFiles
                                             {
                                                 WriteLogData($"Copying {fileToMove} to {ScriptPath()}{Environment.NewLine}");
                                                 CopyFiles(fileToMove, ScriptPath());
-                                                FilesToZip.Add(fileToMove);
                                             }
                                         }
                                         // The path is rewritten even when the script was already
