@@ -172,6 +172,17 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    public class MemoEdit : TextEdit
+    {
+        public MemoEdit()
+        {
+            Multiline = true;
+            AcceptsReturn = true;
+            AcceptsTab = true;
+            ScrollBars = ScrollBars.Vertical;
+        }
+    }
+
     public class CheckEdit : CheckBox
     {
         public CheckEdit()

@@ -13,6 +13,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public string Name { get; set; }
         public bool AutoHeight { get; set; } = true;
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
 
         internal Control Owner
         {
