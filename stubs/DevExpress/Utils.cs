@@ -47,8 +47,19 @@ namespace DevExpress.Utils
         public Color BackColor { get; set; }
         public Color BackColor2 { get; set; }
         public Color BorderColor { get; set; }
+        public Color ForeColor { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
+
+        public Color GetForeColor()
+        {
+            return ForeColor.IsEmpty ? SystemColors.ControlText : ForeColor;
+        }
+
+        public Color GetBackColor()
+        {
+            return BackColor.IsEmpty ? SystemColors.Window : BackColor;
+        }
     }
 
     public class ToolTipItem
@@ -242,6 +253,28 @@ namespace DevExpress.Utils
         public void EndInit()
         {
         }
+    }
+}
+
+namespace DevExpress.Utils.Drawing
+{
+    public class GraphicsPaint
+    {
+        public void DrawFocusRectangle(Graphics graphics, Rectangle bounds, Color foreColor, Color backColor)
+        {
+            ControlPaint.DrawFocusRectangle(graphics, bounds, foreColor, backColor);
+        }
+    }
+
+    public class GraphicsCache
+    {
+        public GraphicsCache(Graphics graphics)
+        {
+            Graphics = graphics;
+        }
+
+        public Graphics Graphics { get; }
+        public GraphicsPaint Paint { get; } = new GraphicsPaint();
     }
 }
 
