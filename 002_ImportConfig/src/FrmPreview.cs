@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
 
 namespace ImportConfig
 {
@@ -19,7 +18,7 @@ namespace ImportConfig
         public IDataReader Data { get; set; }
 
         /// <summary>
-        /// When set, only these columns are shown.
+        /// When set, the other columns are taken out of DataTable before it is shown.
         /// </summary>
         public List<string> SelectedColumns { get; set; }
 
@@ -36,15 +35,16 @@ namespace ImportConfig
                 DataTable.Load(Data);
             }
 
+            if (SelectedColumns != null)
+            {
+                foreach (var column in DataTable.Columns.Cast<DataColumn>().Where(c => !SelectedColumns.Contains(c.ColumnName, StringComparer.OrdinalIgnoreCase)).ToList())
+                {
+                    DataTable.Columns.Remove(column);
+                }
+            }
+
             gvPreview.OptionsView.ColumnAutoWidth = ColumnAutoWidth;
             gridPreview.DataSource = DataTable;
-
-            if (SelectedColumns == null) return;
-
-            foreach (GridColumn column in gvPreview.Columns)
-            {
-                column.Visible = SelectedColumns.Contains(column.FieldName, StringComparer.OrdinalIgnoreCase);
-            }
         }
     }
 }
