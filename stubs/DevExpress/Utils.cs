@@ -197,7 +197,8 @@ namespace DevExpress.Utils
 
         public Size ImageSize { get; set; } = new Size(16, 16);
 
-        public void Add(string name, Svg.SvgImage image)
+        /// <summary>The image is an SvgImage or the address of a built-in one.</summary>
+        public void Add(string name, object image)
         {
             _names.Add(name);
         }
