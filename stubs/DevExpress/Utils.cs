@@ -8,15 +8,15 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { Default, True, False }
 
-    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum FormatType { None, Numeric, Custom }
 
-    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum VertAlignment { Default, Top }
 
-    public enum WordWrap { Default, Wrap, NoWrap }
+    public enum WordWrap { Default, Wrap }
 
     public enum ToolTipLocation { Default, RightCenter }
 
-    public enum ToolTipType { Default, Standard, SuperTip }
+    public enum ToolTipType { Default, Standard }
 
     public enum ToolTipIconType { None, Hand }
 
@@ -195,8 +195,6 @@ namespace DevExpress.Utils
             container.Add(this);
         }
 
-        public Size ImageSize { get; set; } = new Size(16, 16);
-
         /// <summary>The image is an SvgImage or the address of a built-in one.</summary>
         public void Add(string name, object image)
         {
@@ -205,7 +203,7 @@ namespace DevExpress.Utils
 
         public Image GetImage(int index)
         {
-            return index >= 0 && index < _names.Count ? new Bitmap(ImageSize.Width, ImageSize.Height) : null;
+            return index >= 0 && index < _names.Count ? new Bitmap(16, 16) : null;
         }
 
         public void BeginInit()

@@ -15,7 +15,7 @@ namespace DevExpress.XtraEditors
 {
     public enum FormBorderEffect { Default, None }
 
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum LabelAutoSizeMode { Default, Vertical }
 
     public class FormIconOptions
     {
@@ -114,7 +114,7 @@ namespace DevExpress.XtraEditors
             set
             {
                 _autoSizeMode = value;
-                AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal;
+                AutoSize = value != LabelAutoSizeMode.Vertical;
                 FitHeight();
             }
         }
@@ -156,12 +156,6 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemTextEdit Properties { get; }
         public SuperToolTip SuperTip { get; set; }
-
-        public object EditValue
-        {
-            get { return Text; }
-            set { Text = value?.ToString(); }
-        }
 
         public event EventHandler EditValueChanged;
 

@@ -10,9 +10,9 @@ namespace DevExpress.XtraEditors.Controls
 
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
 
-    public enum ShowDropDown { SingleClick, DoubleClick, Never }
+    public enum ShowDropDown { SingleClick }
 
-    public enum BorderStyles { Default, NoBorder, Simple }
+    public enum BorderStyles { Default, NoBorder }
 
     public class EditorButton
     {

@@ -50,7 +50,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemTextEdit : RepositoryItem
     {
         private bool _useSystemPasswordChar;
-        private int _maxLength;
 
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
@@ -71,18 +70,7 @@ namespace DevExpress.XtraEditors.Repository
             }
         }
 
-        public int MaxLength
-        {
-            get { return _maxLength; }
-            set
-            {
-                _maxLength = value;
-                if (Owner is TextBox box)
-                {
-                    box.MaxLength = value > 0 ? value : 32767;
-                }
-            }
-        }
+        public int MaxLength { get; set; }
 
         internal override void OnOwnerChanged()
         {
