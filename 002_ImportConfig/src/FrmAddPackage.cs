@@ -23,7 +23,8 @@ namespace ImportConfig
         }
 
         /// <summary>
-        /// An empty name, or one already used (ignoring case), keeps the dialog open.
+        /// An empty name, or one already used (ignoring case), keeps the dialog open. OK is set
+        /// here rather than on the button, since Mono closes a dialog once its button sets it.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
@@ -32,7 +33,6 @@ namespace ImportConfig
             {
                 XtraMessageBox.Show(name.Length == 0 ? "Enter a package name." : $"A package named '{name}' already exists.",
                     "Add Package", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                DialogResult = DialogResult.None;
                 return;
             }
 
@@ -45,6 +45,7 @@ namespace ImportConfig
                 default: Package = new XmlPackage("", null); break;
             }
             Package.Name = name;
+            DialogResult = DialogResult.OK;
         }
     }
 }
