@@ -31,7 +31,6 @@ namespace DevExpress.XtraGrid
             AllowUserToAddRows = false;
             AllowUserToDeleteRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            EditMode = DataGridViewEditMode.EditOnEnter;
             BackgroundColor = System.Drawing.SystemColors.Window;
         }
 
@@ -220,6 +219,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private IList _list;
         private List<object> _rows = new List<object>();
         private int _focusedRow = GridControl.InvalidRowHandle;
+        private bool _refreshing;
 
         public event SelectionChangedEventHandler SelectionChanged;
         public event CancelEventHandler ShowingEditor;
@@ -316,9 +316,35 @@ namespace DevExpress.XtraGrid.Views.Grid
                     : rows.OrderByDescending(key, Comparer<object>.Default);
             }
 
+            SetRows(rows.ToList());
+        }
+
+        private void SetRows(List<object> rows)
+        {
             var oldCount = _rows.Count;
-            _rows = rows.ToList();
-            _grid.RowCount = _rows.Count;
+            var focused = FocusedRowHandle;
+            _rows = rows;
+            if (_rows.Count < _grid.Rows.Count)
+            {
+                // Mono's grid fails when the current row is among those removed, and its RowCount
+                // keeps one row too many when lowered.
+                _refreshing = true;
+                _grid.EndEdit();
+                _grid.CurrentCell = null;
+                while (_grid.Rows.Count > _rows.Count)
+                {
+                    _grid.Rows.RemoveAt(_grid.Rows.Count - 1);
+                }
+
+                _refreshing = false;
+                FocusedRowHandle = Math.Min(focused, _rows.Count - 1);
+                OnCurrentCellChanged(this, EventArgs.Empty);
+            }
+            else
+            {
+                _grid.RowCount = _rows.Count;
+            }
+
             _grid.Invalidate();
             if (oldCount != _rows.Count)
             {
@@ -337,6 +363,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CellValueNeeded += (s, e) => e.Value = GetColumn(e.ColumnIndex).Property?.GetValue(_rows[e.RowIndex]);
             grid.CellValuePushed += OnCellValuePushed;
             grid.CellBeginEdit += OnCellBeginEdit;
+            grid.CellClick += (s, e) =>
+            {
+                if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
+                {
+                    grid.BeginEdit(true);
+                }
+            };
             grid.CurrentCellChanged += OnCurrentCellChanged;
             grid.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
             grid.EditingControlShowing += OnEditingControlShowing;
@@ -377,7 +410,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
             }
 
-            _grid.Rows.Clear();
+            SetRows(new List<object>());
             _grid.Columns.Clear();
             _grid.ReadOnly = OptionsBehavior.ReadOnly || !OptionsBehavior.Editable;
             _grid.MultiSelect = OptionsSelection.MultiSelect;
@@ -402,7 +435,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 _grid.Columns.Add(gridColumn);
             }
 
-            _rows.Clear();
             RefreshData();
         }
 
@@ -424,6 +456,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             }
 
+            var row = _rows[e.RowIndex];
             var value = e.Value;
             var type = Nullable.GetUnderlyingType(column.Property.PropertyType) ?? column.Property.PropertyType;
             if (value != null && !type.IsInstanceOfType(value))
@@ -431,7 +464,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 value = Convert.ChangeType(value, type);
             }
 
-            column.Property.SetValue(_rows[e.RowIndex], value);
+            if (Equals(value, column.Property.GetValue(row)))
+            {
+                return;
+            }
+
+            column.Property.SetValue(row, value);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, column, value));
         }
 
@@ -442,15 +480,23 @@ namespace DevExpress.XtraGrid.Views.Grid
             e.Cancel = args.Cancel;
             if (!e.Cancel && _grid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn comboColumn)
             {
+                // The cell's own value stays a choice, so that opening the editor keeps it.
+                var items = ((RepositoryItemComboBox) GetColumn(e.ColumnIndex).ColumnEdit).Items.Cast<object>().ToList();
+                var value = _grid[e.ColumnIndex, e.RowIndex].Value;
+                if (value != null && !items.Contains(value))
+                {
+                    items.Insert(0, value);
+                }
+
                 comboColumn.Items.Clear();
-                comboColumn.Items.AddRange(((RepositoryItemComboBox) GetColumn(e.ColumnIndex).ColumnEdit).Items.Cast<object>().ToArray());
+                comboColumn.Items.AddRange(items.ToArray());
             }
         }
 
         private void OnCurrentCellChanged(object sender, EventArgs e)
         {
             var handle = FocusedRowHandle;
-            if (handle != _focusedRow)
+            if (!_refreshing && handle != _focusedRow && (handle >= 0 || RowCount == 0))
             {
                 var previous = _focusedRow;
                 _focusedRow = handle;
