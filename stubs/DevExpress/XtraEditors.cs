@@ -48,6 +48,15 @@ namespace DevExpress.XtraEditors
 
         public FormBorderEffect FormBorderEffect { get; set; }
         public FormIconOptions IconOptions { get; }
+
+        internal bool ResultSet;
+
+        /// <summary>Notes that the code set a result, so a button's own result does not replace it.</summary>
+        public new DialogResult DialogResult
+        {
+            get => base.DialogResult;
+            set { ResultSet = true; base.DialogResult = value; }
+        }
     }
 
     public class XtraUserControl : UserControl
@@ -144,6 +153,34 @@ namespace DevExpress.XtraEditors
     {
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public SuperToolTip SuperTip { get; set; }
+
+        /// <summary>
+        /// As on Windows, the button's result closes its form after the Click handlers ran, unless
+        /// a handler set the form's result itself (Mono would close the form before they run).
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            var result = DialogResult;
+            if (result == DialogResult.None || !(FindForm() is XtraForm form))
+            {
+                base.OnClick(e);
+                return;
+            }
+            form.ResultSet = false;
+            DialogResult = DialogResult.None;
+            try
+            {
+                base.OnClick(e);
+            }
+            finally
+            {
+                DialogResult = result;
+            }
+            if (!form.ResultSet)
+            {
+                ((Form)form).DialogResult = result;
+            }
+        }
     }
 
     /// <summary>A text box; EditValueChanged follows every change of its text.</summary>
