@@ -1064,7 +1064,7 @@ namespace ImportConfig
 
         private void barBtnOpenFileExplorer(object sender, ItemClickEventArgs e)
         {
-            System.Diagnostics.Process.Start("explorer.exe", Util.OpenDxLogPath());
+            System.Diagnostics.Process.Start("explorer.exe", "\"" + Util.OpenDxLogPath() + "\"");
         }
 
         private void barBtnService_ItemClick(object sender, ItemClickEventArgs e)
