@@ -212,6 +212,13 @@ namespace DevExpress.XtraEditors
             AcceptsTab = true;
             ScrollBars = ScrollBars.Vertical;
         }
+
+        /// <summary>Line breaks read back as "\r\n", as on Windows; Mono types a lone "\n".</summary>
+        public override string Text
+        {
+            get { return base.Text.Replace("\r\n", "\n").Replace("\n", "\r\n"); }
+            set { base.Text = value; }
+        }
     }
 
     public class CheckEdit : CheckBox
