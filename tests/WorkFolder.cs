@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Runtime.InteropServices;
 
 namespace Tests
@@ -28,6 +29,17 @@ namespace Tests
             symlink("Sample Vendor, Inc/OpenDX/customAttributes.txt", P(@"Sample Vendor, Inc\OpenDX\customAttributes.txt"));
         }
 
+        /// <summary>
+        /// Makes this folder the working folder of the test process (ImportConfig's common folders are
+        /// relative to it) and drops the loaded ImportSettings, so the next use reads this folder's file.
+        /// </summary>
+        public WorkFolder Enter()
+        {
+            Environment.CurrentDirectory = Dir;
+            typeof(ImportConfig.ImportSettings).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            return this;
+        }
+
         /// <summary>Full path of a name relative to the folder.</summary>
         public string P(string name) => Path.Combine(Dir, name);
 
@@ -51,6 +63,10 @@ namespace Tests
             }
         }
 
-        public void Dispose() => Run("rm", $"-rf '{Dir}'");
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = Path.GetTempPath();
+            Run("rm", $"-rf '{Dir}'");
+        }
     }
 }
