@@ -150,13 +150,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+        public FocusedRowChangedEventArgs(int focusedRowHandle)
         {
-            PrevFocusedRowHandle = prevFocusedRowHandle;
             FocusedRowHandle = focusedRowHandle;
         }
 
-        public int PrevFocusedRowHandle { get; }
         public int FocusedRowHandle { get; }
     }
 
@@ -285,10 +283,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void RefreshRowCell(int rowHandle, GridColumn column)
         {
-            var cell = _grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
-            if (cell != null && rowHandle >= 0 && rowHandle < RowCount)
+            var gridColumn = _grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
+            if (gridColumn != null && rowHandle >= 0 && rowHandle < RowCount)
             {
-                _grid.InvalidateCell(cell.Index, rowHandle);
+                _grid.InvalidateCell(gridColumn.Index, rowHandle);
             }
         }
 
@@ -498,9 +496,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             var handle = FocusedRowHandle;
             if (!_refreshing && handle != _focusedRow && (handle >= 0 || RowCount == 0))
             {
-                var previous = _focusedRow;
                 _focusedRow = handle;
-                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, handle));
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(handle));
             }
         }
 

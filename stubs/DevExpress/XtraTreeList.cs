@@ -51,12 +51,10 @@ namespace DevExpress.XtraTreeList
 
     public class BeforeFocusNodeEventArgs : NodeEventArgs
     {
-        public BeforeFocusNodeEventArgs(TreeListNode oldNode, TreeListNode node) : base(node)
+        public BeforeFocusNodeEventArgs(TreeListNode node) : base(node)
         {
-            OldNode = oldNode;
         }
 
-        public TreeListNode OldNode { get; }
         public bool CanFocus { get; set; } = true;
     }
 
@@ -420,7 +418,7 @@ namespace DevExpress.XtraTreeList
             base.OnBeforeSelect(e);
             if (!_building)
             {
-                var args = new BeforeFocusNodeEventArgs(FocusedNode, (TreeListNode) e.Node?.Tag);
+                var args = new BeforeFocusNodeEventArgs((TreeListNode) e.Node?.Tag);
                 BeforeFocusNode?.Invoke(this, args);
                 e.Cancel = !args.CanFocus;
             }
@@ -499,9 +497,9 @@ namespace DevExpress.XtraTreeList.Nodes
         }
 
         public int Id { get; }
-        public TreeList TreeList { get; }
         public List<TreeListNode> Nodes => TreeList.ToList(TreeNode.Nodes);
         public bool HasChildren => TreeNode.Nodes.Count > 0;
+        internal TreeList TreeList { get; }
         internal TreeNode TreeNode { get; }
         internal object Row { get; }
 
