@@ -196,6 +196,13 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler EditValueChanged;
 
+        /// <summary>Null is empty text, so it raises no change when the box is empty (Mono would).</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { base.Text = value ?? ""; }
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
