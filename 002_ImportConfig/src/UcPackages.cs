@@ -341,6 +341,8 @@ namespace ImportConfig
                     // one.
                     item.Scheduler.BeginUpdate();
                     item.Scheduler.ScheduleKey = _scheduleKey;
+                    if (cbxScheduleType.SelectedItem == item)
+                        cbxScheduleType_SelectedIndexChanged(cbxScheduleType, EventArgs.Empty);
                     cbxScheduleType.SelectedItem = item;
                     item.Scheduler.EndUpdate();
                     break;
