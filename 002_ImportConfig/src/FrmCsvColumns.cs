@@ -29,7 +29,7 @@ namespace ImportConfig
             InitializeComponent();
             _fieldDelimeter = fieldDelimeter;
             _textDelimeter = textDelimeter;
-            _columns = columns.ToList();
+            _columns = columns.Where(c => c.Length > 0).ToList();
             btnLoadFromFile.Enabled = hasHeaderRow;
         }
 
