@@ -241,6 +241,13 @@ namespace DevExpress.XtraEditors
         public ToolTipIconType ToolTipIconType { get; set; }
         public object MenuManager { get; set; }
 
+        /// <summary>As on Windows, setting Checked goes through CheckState, so CheckStateChanged follows too.</summary>
+        public new bool Checked
+        {
+            get { return base.Checked; }
+            set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
+        }
+
         public event EventHandler EditValueChanged;
 
         protected override void OnCheckedChanged(EventArgs e)
