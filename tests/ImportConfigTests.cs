@@ -1,0 +1,372 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using ImportConfig;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// ImportConfig's start, general settings and package list, through FrmMain as the user works
+    /// it, then the ImportSettings rules these rest on.
+    /// </summary>
+    public class ImportConfigTests
+    {
+        const string Ini = "[General]\nAppLogDuration=14\nEmailServer=mail.example.org\nEmailPort=25\nEmailUseAuth=1\nPackageCount=2\n\n" +
+            "[Package1]\nName=HR Staff\nType=T\nPkgEnabled=1\nPath=in\\\nPkgSchedule=DA[08:00]\nPkgEmail=\nPkgLastRun=03/01/2024 08:00:00\n" +
+            "PkgNextRun=03/02/2024 08:00:00\nrows=1\nSource1=EmpNo\nDestination1=Keycard\nParameter1=\nOptions1=0\n\n" +
+            "[Package3]\nName=Directory\nType=A\nPkgEnabled=0\nPkgSchedule=C\nPkgEmail=\nrows=0\n\n" +
+            "[Scripts]\nScriptCount=1\nS1=fixname.vbs\n\n[fixname.vbs]\nFile=Northwind Systems\\OpenDX\\Scripts\\fixname.vbs\n";
+
+        [Fact]
+        public void StartWritesHelpersAndShowsTreeWithSettingsFirst()
+        {
+            using (var work = Prepare(Ini))
+            using (var main = Start())
+            {
+                Assert.True(File.Exists(work.P("Northwind Systems/OpenDX/LockBox.exe")));
+                Assert.True(File.Exists(work.P("Northwind Systems/OpenDX/DataConnection.xml")));
+
+                var tree = Tree(main);
+                Assert.Equal(new[] { "Settings", "Packages", "Scripts" }, tree.Nodes.Select(n => Row(tree, n).Name));
+                Assert.Equal(new[] { "Directory", "HR Staff" }, tree.Nodes[1].Nodes.Select(n => Row(tree, n).Name));
+                Assert.Equal(new[] { "fixname.vbs" }, tree.Nodes[2].Nodes.Select(n => Row(tree, n).Name));
+
+                Assert.Equal(new[] { 7, 6 }, tree.Nodes[1].Nodes.Select(n =>
+                {
+                    var args = new GetStateImageEventArgs(n, -1);
+                    Call(main, "tlSettings_GetStateImage", tree, args);
+                    return args.NodeImageIndex;
+                }));
+
+                Assert.Equal("Settings", Row(tree, tree.FocusedNode).Name);
+                Assert.IsType<ucSettings>(Call(main, "ActiveEditor"));
+            }
+        }
+
+        [Fact]
+        public void GeneralSettingsSaveEncryptedPasswordAndAskOnClose()
+        {
+            using (var work = Prepare(Ini))
+            {
+                using (var main = Start())
+                {
+                    var save = Get<DevExpress.XtraBars.BarItem>(main, "barBtnSave");
+                    Assert.False(save.Enabled);
+                    Find<Control>(main, "txtPort").Text = "587";
+                    Assert.True(save.Enabled);
+                    Find<Control>(main, "txtPassword").Text = "S3cret pä";
+                    Find<CheckBox>(main, "chkUseSsl").Checked = true;
+                    save.PerformClick();
+                    Assert.False(save.Enabled);
+
+                    var text = File.ReadAllText(work.P("Northwind Systems/OpenDX/ImportSettings.ini"));
+                    Assert.Contains("EmailPort=587", text);
+                    Assert.Contains("EmailUseSSL=1", text);
+                    Assert.DoesNotContain("S3cret", text);
+
+                    Find<Control>(main, "txtPhotoPath").Text = @"C:\Photos";
+                    Answer(main.Close, ("MessageBox", Click("Cancel")));
+                    Assert.True(main.Visible);
+                    Answer(main.Close, ("MessageBox", Click("Yes")));
+                    Assert.False(main.Visible);
+                }
+
+                work.Enter();
+                using (var main = Start())
+                {
+                    Assert.Equal("S3cret pä", Find<Control>(main, "txtPassword").Text);
+                    Assert.True(Find<CheckBox>(main, "chkUseSsl").Checked);
+                    Assert.Equal(@"C:\Photos", Find<Control>(main, "txtPhotoPath").Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void PackagesAddCopyRemoveSaveAndTooltip()
+        {
+            using (var work = Prepare(Ini))
+            {
+                using (var main = Start())
+                {
+                    var tree = Tree(main);
+                    Answer(() => Call(main, "AddPackageClick", null, null),
+                        ("FrmAddPackage", f => { Find<ComboBox>(f, "cbxType").SelectedIndex = 3; Find<Button>(f, "btnOk").PerformClick(); }),
+                        ("MessageBox", Click("OK")),
+                        ("FrmAddPackage", f => { Find<Control>(f, "txtName").Text = "Badges"; Find<Button>(f, "btnOk").PerformClick(); }));
+
+                    tree.SelectNode(PackageNode(tree, "HR Staff"));
+                    Answer(() => Call(main, "CopyPackageClick", null, null),
+                        ("FrmPackageName", f => { Find<Control>(f, "txtName").Text = "directory"; Find<Button>(f, "btnOk").PerformClick(); }),
+                        ("MessageBox", Click("OK")),
+                        ("FrmPackageName", f => { Find<Control>(f, "txtName").Text = "HR Contractors"; Find<Button>(f, "btnOk").PerformClick(); }));
+
+                    tree.SelectNode(PackageNode(tree, "Directory"));
+                    Answer(() => Call(main, "RemovePackageClick", null, null), ("MessageBox", Click("Yes")));
+                    Assert.Equal(new[] { "Badges", "HR Contractors", "HR Staff" }, tree.Nodes[1].Nodes.Select(n => Row(tree, n).Name));
+
+                    var node = ((TreeView)tree).Nodes[1].Nodes.Cast<TreeNode>().Single(n => n.Text == "HR Staff");
+                    var tip = new ToolTipControllerGetActiveObjectInfoEventArgs(tree, new Point(node.Bounds.X + 5, node.Bounds.Y + 3));
+                    Call(main, "toolTipController1_GetActiveObjectInfo", null, tip);
+                    Assert.Equal("HR Staff (1)", tip.Info.Title);
+                    Assert.Equal("Type:\tCSV File\n\rEnabled:\tYes\n\rLast Run:\t03/01/2024 08:00:00\n\rNext Run:\t03/02/2024 08:00:00", tip.Info.Text);
+
+                    Get<DevExpress.XtraBars.BarItem>(main, "barBtnSave").PerformClick();
+                }
+
+                work.Enter();
+                var s = ImportSettings.Instance;
+                Assert.Equal(new[] { "Package1", "Package4", "Package5" }, s.GetPackageNames().OrderBy(n => n));
+                Assert.Equal(new[] { "HR Staff", "Badges", "HR Contractors" }, new[] { 1, 4, 5 }.Select(i => s.GetPackageKeys("Package" + i)["Name"]));
+                Assert.Equal("X", s.GetPackageKeys("Package4")["Type"]);
+                Assert.Equal("Keycard", s.GetPackageRows("Package5").Single().Destination);
+                Assert.Equal("3", s.ReadGeneralSection("PackageCount", ""));
+                using (var main = Start())
+                {
+                    var tree = Tree(main);
+                    Assert.Equal(new[] { "Badges", "HR Contractors", "HR Staff" }, tree.Nodes[1].Nodes.Select(n => Row(tree, n).Name));
+                }
+            }
+        }
+
+        [Fact]
+        public void EachPackageTypeRoundTripsThroughTheFile()
+        {
+            using (var work = Prepare(""))
+            {
+                WriteLockBox(work);
+                var s = ImportSettings.Instance;
+                const int adAuth = 1 | 512; // Secure | ServerBind, not the default Secure | ReadonlyServer
+                var sep = Path.DirectorySeparatorChar;
+                var packages = new BasePackage[]
+                {
+                    new CsvPackage("Package1", null) { Name = "Csv", HasHeaderRow = false, FieldDelimeter = ';', TextDelimeter = '\'', Path = $"{sep}data{sep}in{sep}", Fields = "Id,Name" },
+                    new AdPackage("Package2", null) { Name = "Ad", Server = "dc1", BasePath = "LDAP://dc1/ou=People", Filter = "(uSNChanged>={LastUSN})",
+                        UserName = "reader", Password = "pä ss", AdAuthentication = adAuth, LastUsn = 4711, Fields = "cn,mail", Enabled = false },
+                    new DbPackage("Package3", null) { Name = "Db", Provider = "SQLOLEDB", Location = "sql1", Database = "hr", ConnectionString = "Data Source=hr.db",
+                        SqlQuery = "SELECT Id\r\nFROM People", LastUsn = 99, Fields = "Id" },
+                    new XmlPackage("Package4", null) { Name = "Xml", Path = "people.xml", Filter = "person", Fields = "id,name", PackageSchedule = "N15" },
+                };
+                foreach (var p in packages)
+                {
+                    s.SavePackage(p);
+                }
+                s.WriteToFile();
+
+                var text = File.ReadAllText(s.FileName);
+                Assert.Contains($"AdAuth={adAuth}", text);
+                Assert.DoesNotContain("reader", text);
+                Assert.Contains("LastUSN=99", text);
+                Assert.Contains("Query=SELECT Id{lf}FROM People", text);
+
+                work.Enter();
+                s = ImportSettings.Instance;
+                var loaded = packages.Select(p => s.GetUiPackage(p.PackageName)).ToList();
+                foreach (var p in loaded)
+                {
+                    p.IniToPackage(p.PackageName);
+                }
+                var csv = Assert.IsType<CsvPackage>(loaded[0]);
+                Assert.Equal(("Csv", false, ';', '\'', $"{sep}data{sep}in{sep}", "Id,Name"), (csv.Name, csv.HasHeaderRow, (char)csv.FieldDelimeter, (char)csv.TextDelimeter, csv.Path, csv.Fields));
+                var ad = Assert.IsType<AdPackage>(loaded[1]);
+                Assert.Equal(("Ad", false, "dc1", "LDAP://dc1/ou=People", "(uSNChanged>={LastUSN})", "reader", "pä ss", adAuth, 4711L, "cn,mail"),
+                    (ad.Name, ad.Enabled, ad.Server, ad.BasePath, ad.Filter, ad.UserName, ad.Password, ad.AdAuthentication, ad.LastUsn, ad.Fields));
+                var db = Assert.IsType<DbPackage>(loaded[2]);
+                Assert.Equal(("Db", "SQLOLEDB", "sql1", "hr", "Data Source=hr.db", "SELECT Id\r\nFROM People", 99L, "Id"),
+                    (db.Name, db.Provider, db.Location, db.Database, db.ConnectionString, db.SqlQuery, db.LastUsn, db.Fields));
+                var xml = Assert.IsType<XmlPackage>(loaded[3]);
+                Assert.Equal(("Xml", "people.xml", "person", "id,name", "N15"), (xml.Name, xml.Path, xml.Filter, xml.Fields, xml.PackageSchedule));
+
+                File.WriteAllText(s.FileName, "[package8]\nname=Old\ntype=d\nLastUsn=77\nQuery=SELECT 1{LF}FROM t\n\n[Package9]\nName=Odd\nType=Q\n");
+                work.Enter();
+                var old = Assert.IsType<DbPackage>(ImportSettings.Instance.GetUiPackage("Package8"));
+                old.IniToPackage("Package8");
+                Assert.Equal(("Old", 77L, "SELECT 1\r\nFROM t"), (old.Name, old.LastUsn, old.SqlQuery));
+                Assert.Null(ImportSettings.Instance.GetUiPackage("Package9"));
+            }
+        }
+
+        [Fact]
+        public void RowsAndAccessLevelMappingsAreKeptWithTheirPackage()
+        {
+            using (var work = Prepare("[ALMapping_9]\nA=B\n"))
+            {
+                var s = ImportSettings.Instance;
+                var p = new CsvPackage("Package7", null) { Name = "Rows", UseAccessLevelMapping = true };
+                p.Rows = new List<PackageRow>
+                {
+                    new PackageRow { Source = "Last", Destination = "Last Name", Parameter = "", Options = 1, SortOrder = 3 },
+                    new PackageRow { Source = "Id", Destination = "Keycard", Parameter = "p", Options = 9, SortOrder = 1 },
+                    new PackageRow { Source = "First", Destination = "First Name", Parameter = "", Options = 2, SortOrder = 2 },
+                };
+                p.Almappings = new List<AccessLevelMap> { new AccessLevelMap("Staff", "Level 1"), new AccessLevelMap("Guests", "Lobby") };
+                s.SavePackage(p);
+                s.CleanupSettings();
+                s.WriteToFile();
+
+                work.Enter();
+                s = ImportSettings.Instance;
+                Assert.False(s.ContainsSection("ALMapping_9"));
+                var back = (BasePackage)s.GetUiPackage("Package7");
+                back.IniToPackage("Package7");
+                Assert.Equal(new[] { "1 Id Keycard p 9", "2 First First Name  2", "3 Last Last Name  1" },
+                    back.Rows.Select(r => $"{r.SortOrder} {r.Source} {r.Destination} {r.Parameter} {r.Options}"));
+                Assert.True(back.UseAccessLevelMapping);
+                Assert.Equal(new[] { "Staff>Level 1", "Guests>Lobby" }, back.Almappings.Select(m => m.FromName + ">" + m.ToName));
+
+                back.Rows = back.Rows.Take(1).ToList();
+                back.UseAccessLevelMapping = false;
+                s.SavePackage(back);
+                var keys = s.GetPackageKeys("Package7");
+                Assert.Equal("1", keys["rows"]);
+                Assert.False(keys.ContainsKey("Source2"));
+                Assert.False(s.ContainsSection("ALMapping_7"));
+
+                back.UseAccessLevelMapping = true;
+                s.SavePackage(back);
+                s.RemoveSection("Package7");
+                Assert.False(s.ContainsSection("ALMapping_7"));
+            }
+        }
+
+        [Fact]
+        public void PackageNumbersAreNeverHandedOutTwice()
+        {
+            using (Prepare("[Package2]\nType=T\n[Package9]\nType=X\n"))
+            {
+                var s = ImportSettings.Instance;
+                Assert.Equal(9, s.MaxPackageUsed());
+                Assert.Equal(new[] { 10, 11 }, new[] { s.NextAvailablePackageNumber(), s.NextAvailablePackageNumber() });
+                s.SavePackage(new XmlPackage("Package20", null));
+                Assert.Equal(21, s.NextAvailablePackageNumber());
+                s.RemoveSection("Package20");
+                Assert.Equal(22, s.NextAvailablePackageNumber());
+            }
+
+            using (Prepare(""))
+            {
+                Assert.Equal(0, ImportSettings.Instance.MaxPackageUsed());
+                Assert.Equal(1, ImportSettings.Instance.NextAvailablePackageNumber());
+            }
+        }
+
+        [Fact]
+        public void CleanFieldOptionsKeepsOnlyWhatTheDestinationAllows()
+        {
+            const int all = 255;
+            Assert.Equal((int)(FieldOptions.Unique | FieldOptions.UpdateOnly | FieldOptions.IgnoreEmptySource | FieldOptions.RequireEmptyDestination),
+                ImportSettings.CleanFieldOptions("Keycard", all));
+            Assert.Equal((int)FieldOptions.IgnoreEmptySource, ImportSettings.CleanFieldOptions("Access Level", all));
+            Assert.Equal(0, ImportSettings.CleanFieldOptions("First Name", (int)FieldOptions.Unique));
+            Assert.Equal(0, ImportSettings.CleanFieldOptions("No Such Field", all));
+        }
+
+        [Fact]
+        public void LockBoxRoundTripsAndRefusesWhatItDidNotWrite()
+        {
+            using (var work = Prepare(""))
+            {
+                WriteLockBox(work);
+                var util = typeof(FrmMain).Assembly.GetType("ImportConfig.Util");
+                Func<string, string, string> lb = (m, t) => (string)util.GetMethod(m).Invoke(null, new object[] { t });
+                var cipher = lb("EncryptUsingLb", "pä ss=1;");
+                Assert.NotEqual("pä ss=1;", cipher);
+                Assert.Equal("pä ss=1;", lb("DecryptUsingLb", cipher));
+                Assert.Equal("", lb("DecryptUsingLb", ""));
+                Assert.Equal("", lb("DecryptUsingLb", "not a cipher"));
+            }
+        }
+
+        static WorkFolder Prepare(string ini)
+        {
+            var work = new WorkFolder();
+            Directory.CreateDirectory(work.P("Northwind Systems/OpenDX/Scripts"));
+            File.WriteAllText(work.P("Northwind Systems/OpenDX/Scripts/fixname.vbs"), "Function Main(v)\r\nEnd Function\r\n");
+            if (ini.Length > 0)
+            {
+                File.WriteAllText(work.P("Northwind Systems/OpenDX/ImportSettings.ini"), ini);
+            }
+            return work.Enter();
+        }
+
+        /// <summary>Writes LockBox.exe into the common folder from the program's resource, as FrmMain does.</summary>
+        static void WriteLockBox(WorkFolder work)
+        {
+            using (var res = typeof(FrmMain).Assembly.GetManifestResourceStream("ImportConfig.LockBox.exe"))
+            using (var file = File.Create(work.P("Northwind Systems/OpenDX/LockBox.exe")))
+            {
+                res.CopyTo(file);
+            }
+        }
+
+        static FrmMain Start()
+        {
+            var main = new FrmMain();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        static TreeList Tree(FrmMain main) => Get<TreeList>(main, "tlSettings");
+
+        static TreeViewItem Row(TreeList tree, TreeListNode node) => (TreeViewItem)tree.GetRow(node.Id);
+
+        static TreeListNode PackageNode(TreeList tree, string name) => tree.Nodes[1].Nodes.Single(n => Row(tree, n).Name == name);
+
+        static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+
+        static T Get<T>(object o, string field) =>
+            (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static object Call(object o, string method, params object[] args) =>
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args.Length == 0 ? null : args);
+
+        static Action<Form> Click(string button) =>
+            f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+
+        /// <summary>
+        /// Runs a call that opens modal windows and answers them in order: each step acts on the
+        /// topmost modal window once its type name holds the step's name. Every step must be used; a
+        /// window left unanswered is closed after ten seconds.
+        /// </summary>
+        static void Answer(Action call, params (string form, Action<Form> act)[] steps)
+        {
+            var queue = new Queue<(string form, Action<Form> act)>(steps);
+            var busy = new HashSet<Form>();
+            var ticks = 0;
+            using (var timer = new Timer { Interval = 20 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                    if (top != null && !busy.Contains(top) && ++ticks > 500)
+                    {
+                        top.Close();
+                    }
+                    if (top == null || busy.Contains(top) || queue.Count == 0 || !top.GetType().Name.Contains(queue.Peek().form))
+                    {
+                        return;
+                    }
+                    // Run after this tick, since Mono fires no tick of a timer whose tick is running.
+                    var act = queue.Dequeue().act;
+                    busy.Add(top);
+                    top.BeginInvoke(new Action(() =>
+                    {
+                        act(top);
+                        busy.Remove(top);
+                    }));
+                };
+                timer.Start();
+                call();
+            }
+            Assert.Empty(queue);
+        }
+    }
+}
