@@ -14,6 +14,7 @@ using DevExpress.XtraEditors;
 using ImportConfig;
 using Microsoft.Win32;
 using Xunit;
+using static Tests.Forms;
 
 namespace Tests
 {
@@ -35,9 +36,8 @@ namespace Tests
                     ("SiteDriverSMTPAuth", 0, Auth("<USERNAME>mailer</USERNAME><PASSWORD>p@ss</PASSWORD>")),
                     ("SiteDriverSMTPUseTLS", 1, ""));
                 Query(db, "INSERT INTO DNASettings VALUES ('SiteDriverSMTPServer', 'OTHERPC', 0, 'other.example.com')");
-                using (var main = new FrmMain())
+                using (var main = Start())
                 {
-                    main.Show();
                     var settings = Get<ucSettings>(main, "_settingsCtrl");
                     Get<SimpleButton>(settings, "btnImportSMTPSettings").PerformClick();
 
@@ -79,7 +79,7 @@ namespace Tests
                 Assert.Equal(new[] { "Id|Name", "1|Jones; Alice", "2|Bob" }, Rows(table));
 
                 csv.Fields = ",";
-                var shown = Preview(csv, file);
+                var shown = Preview(csv);
                 Assert.Null(shown.Table);
                 Assert.StartsWith("There are no columns defined for this package.", shown.Message);
             }
@@ -172,7 +172,7 @@ namespace Tests
                     {
                         form.Show();
                         Assert.Equal("", Get<Control>(form, "lblServiceLocation").Text);
-                        var tick = Assert.Throws<TargetInvocationException>(() => Call(form, "timer1_Tick"));
+                        var tick = Assert.Throws<TargetInvocationException>(() => Call(form, "timer1_Tick", form, EventArgs.Empty));
                         Assert.IsType<InvalidOperationException>(tick.InnerException);
                         Get<System.Windows.Forms.Timer>(form, "timer1").Stop();
                     }
@@ -230,26 +230,27 @@ namespace Tests
                 File.SetLastWriteTime(Path.Combine(logs, "ObmeVex_20240102.log"), DateTime.Now.AddDays(-1));
                 var explorerLog = work.P("explorer.txt");
                 var path = Environment.GetEnvironmentVariable("PATH");
-                using (var main = new FrmMain())
+                using (var main = Start())
                 {
-                    main.Show();
                     List<object> files = null, lines = null;
-                    Modal(() => Get<BarItem>(main, "barBtnLogViewer").PerformClick(), f =>
+                    Answer(() => Get<BarItem>(main, "barBtnLogViewer").PerformClick(), ("FrmLogViewer", f =>
                     {
                         var list = Get<ListBoxControl>(f, "lbxFiles");
                         files = list.Items.Cast<object>().ToList();
                         list.SelectedIndex = 0;
                         lines = Get<ListBoxControl>(f, "lbxLines").Items.Cast<object>().ToList();
-                    });
+                        f.Close();
+                    }));
                     Assert.Equal(new object[] { "ObmeVex_20240102.log", "ObmeVex_20240101.log" }, files);
                     Assert.Equal(new object[] { "first", "second" }, lines);
 
                     string name = null, version = null;
-                    Modal(() => Get<BarItem>(main, "barItemAbout").PerformClick(), f =>
+                    Answer(() => Get<BarItem>(main, "barItemAbout").PerformClick(), ("FrmAbout", f =>
                     {
                         name = Get<Control>(f, "lblName").Text;
                         version = Get<Control>(f, "lblVersion").Text;
-                    });
+                        f.Close();
+                    }));
                     Assert.Equal("Import Config", name);
                     Assert.Equal($"Version {typeof(FrmMain).Assembly.GetName().Version}", version);
 
@@ -313,7 +314,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// Clicks the package's Preview as UcPackages shows it: picks the file in the open dialog,
+        /// Clicks the package's Preview as UcPackages shows it: picks the file, if given, in the open dialog,
         /// returns the previewed table or the message shown instead.
         /// </summary>
         static (DataTable Table, string Message) Preview(BasePackage package, string file = null)
@@ -326,56 +327,26 @@ namespace Tests
                 host.Controls.Add(uc);
                 host.Show();
                 uc.InitializeFromPackage(package);
-                Modal(() => Get<SimpleButton>(uc, "btnPreview").PerformClick(), f =>
+                var pick = ("DialogForm", (Action<Form>)(f =>
+                {
+                    // The folder first: Mono's dialog may start in a missing Desktop folder.
+                    var name = f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    foreach (var path in new[] { Path.GetDirectoryName(file), file })
+                    {
+                        name.Text = path;
+                        ((Button)f.AcceptButton).PerformClick();
+                    }
+                }));
+                var read = ("", (Action<Form>)(f =>
                 {
                     // Mono's message box keeps its text in msgbox_text.
-                    var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (f is FrmPreview preview)
-                    {
-                        table = preview.DataTable;
-                    }
-                    else if (text != null)
-                    {
-                        message = (string)text.GetValue(f);
-                    }
-                    else
-                    {
-                        // The folder first: Mono's dialog may start in a missing Desktop folder.
-                        var name = f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                        foreach (var path in new[] { Path.GetDirectoryName(file), file })
-                        {
-                            name.Text = path;
-                            ((Button)f.AcceptButton).PerformClick();
-                        }
-                        return false;
-                    }
-                    return true;
-                });
+                    if (f is FrmPreview preview) table = preview.DataTable;
+                    else message = Get<string>(f, "msgbox_text");
+                    f.Close();
+                }));
+                Answer(() => Get<SimpleButton>(uc, "btnPreview").PerformClick(), file == null ? new[] { read } : new[] { pick, read });
             }
             return (table, message);
-        }
-
-        static void Modal(Action open, Action<Form> handle) => Modal(open, f => { handle(f); return true; });
-
-        /// <summary>
-        /// Runs open; each modal window it shows is handed to handle once, then closed when handle
-        /// returns true.
-        /// </summary>
-        static void Modal(Action open, Func<Form, bool> handle)
-        {
-            var seen = new HashSet<Form>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && seen.Add(f)).ToList())
-                    {
-                        if (handle(f)) f.Close();
-                    }
-                };
-                timer.Start();
-                open();
-            }
         }
 
         /// <summary>Runs the message loop until the condition holds, failing after five seconds.</summary>
@@ -389,12 +360,6 @@ namespace Tests
                 Thread.Sleep(20);
             }
         }
-
-        static T Get<T>(object o, string field) =>
-            (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-
-        static void Call(object o, string method) =>
-            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
 
         static string State()
         {

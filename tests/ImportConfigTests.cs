@@ -3,13 +3,12 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Nodes;
 using ImportConfig;
 using Xunit;
+using static Tests.Forms;
 
 namespace Tests
 {
@@ -102,13 +101,13 @@ namespace Tests
                         ("MessageBox", Click("OK")),
                         ("FrmAddPackage", f => { Find<Control>(f, "txtName").Text = "Badges"; Find<Button>(f, "btnOk").PerformClick(); }));
 
-                    tree.SelectNode(PackageNode(tree, "HR Staff"));
+                    tree.SelectNode(Node(tree, 1, "HR Staff"));
                     Answer(() => Call(main, "CopyPackageClick", null, null),
                         ("FrmPackageName", f => { Find<Control>(f, "txtName").Text = "directory"; Find<Button>(f, "btnOk").PerformClick(); }),
                         ("MessageBox", Click("OK")),
                         ("FrmPackageName", f => { Find<Control>(f, "txtName").Text = "HR Contractors"; Find<Button>(f, "btnOk").PerformClick(); }));
 
-                    tree.SelectNode(PackageNode(tree, "Directory"));
+                    tree.SelectNode(Node(tree, 1, "Directory"));
                     Answer(() => Call(main, "RemovePackageClick", null, null), ("MessageBox", Click("Yes")));
                     Assert.Equal(new[] { "Badges", "HR Contractors", "HR Staff" }, tree.Nodes[1].Nodes.Select(n => Row(tree, n).Name));
 
@@ -141,7 +140,7 @@ namespace Tests
         {
             using (var work = Prepare(""))
             {
-                WriteLockBox(work);
+                work.WriteLockBox();
                 var s = ImportSettings.Instance;
                 const int adAuth = 1 | 512; // Secure | ServerBind, not the default Secure | ReadonlyServer
                 var sep = Path.DirectorySeparatorChar;
@@ -273,7 +272,7 @@ namespace Tests
         {
             using (var work = Prepare(""))
             {
-                WriteLockBox(work);
+                work.WriteLockBox();
                 var util = typeof(FrmMain).Assembly.GetType("ImportConfig.Util");
                 Func<string, string, string> lb = (m, t) => (string)util.GetMethod(m).Invoke(null, new object[] { t });
                 var cipher = lb("EncryptUsingLb", "pä ss=1;");
@@ -294,79 +293,6 @@ namespace Tests
                 File.WriteAllText(work.P("Northwind Systems/OpenDX/ImportSettings.ini"), ini);
             }
             return work.Enter();
-        }
-
-        /// <summary>Writes LockBox.exe into the common folder from the program's resource, as FrmMain does.</summary>
-        static void WriteLockBox(WorkFolder work)
-        {
-            using (var res = typeof(FrmMain).Assembly.GetManifestResourceStream("ImportConfig.LockBox.exe"))
-            using (var file = File.Create(work.P("Northwind Systems/OpenDX/LockBox.exe")))
-            {
-                res.CopyTo(file);
-            }
-        }
-
-        static FrmMain Start()
-        {
-            var main = new FrmMain();
-            main.Show();
-            Application.DoEvents();
-            return main;
-        }
-
-        static TreeList Tree(FrmMain main) => Get<TreeList>(main, "tlSettings");
-
-        static TreeViewItem Row(TreeList tree, TreeListNode node) => (TreeViewItem)tree.GetRow(node.Id);
-
-        static TreeListNode PackageNode(TreeList tree, string name) => tree.Nodes[1].Nodes.Single(n => Row(tree, n).Name == name);
-
-        static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
-
-        static T Get<T>(object o, string field) =>
-            (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-
-        static object Call(object o, string method, params object[] args) =>
-            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args.Length == 0 ? null : args);
-
-        static Action<Form> Click(string button) =>
-            f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
-
-        /// <summary>
-        /// Runs a call that opens modal windows and answers them in order: each step acts on the
-        /// topmost modal window once its type name holds the step's name. Every step must be used; a
-        /// window left unanswered is closed after ten seconds.
-        /// </summary>
-        static void Answer(Action call, params (string form, Action<Form> act)[] steps)
-        {
-            var queue = new Queue<(string form, Action<Form> act)>(steps);
-            var busy = new HashSet<Form>();
-            var ticks = 0;
-            using (var timer = new Timer { Interval = 20 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    var top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                    if (top != null && !busy.Contains(top) && ++ticks > 500)
-                    {
-                        top.Close();
-                    }
-                    if (top == null || busy.Contains(top) || queue.Count == 0 || !top.GetType().Name.Contains(queue.Peek().form))
-                    {
-                        return;
-                    }
-                    // Run after this tick, since Mono fires no tick of a timer whose tick is running.
-                    var act = queue.Dequeue().act;
-                    busy.Add(top);
-                    top.BeginInvoke(new Action(() =>
-                    {
-                        act(top);
-                        busy.Remove(top);
-                    }));
-                };
-                timer.Start();
-                call();
-            }
-            Assert.Empty(queue);
         }
     }
 }

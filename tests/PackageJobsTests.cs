@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ImportConfig;
 using ImportConfig.PackageUI;
 using Xunit;
+using static Tests.Forms;
 
 namespace Tests
 {
@@ -26,7 +26,7 @@ namespace Tests
         [Fact]
         public void PackageDetailsOfEachTypeAreStoredOnSave()
         {
-            WriteLockBox();
+            w.WriteLockBox();
             var csv = new CsvPackage("Package1", null);
             var ad = new AdPackage("Package2", null);
             var db = new DbPackage("Package3", null);
@@ -291,10 +291,10 @@ namespace Tests
             w.Enter();
             using (var main = Start())
             {
-                var tree = Get<DevExpress.XtraTreeList.TreeList>(main, "tlSettings");
+                var tree = Tree(main);
                 Answer(() => Call(main, "AddScriptClick", null, EventArgs.Empty),
                     ("FrmAddScript", f => Find<Button>(f, "btnOk").PerformClick()),
-                    ("MessageBox", f => f.Controls.OfType<Button>().Single().PerformClick()),
+                    ("MessageBox", Click("OK")),
                     ("FrmAddScript", f => { Find<Control>(f, "txtName").Text = "fix.vbs"; Find<Button>(f, "btnOk").PerformClick(); }));
                 Find<Control>(main, "memoScript").Text = "Function Main(v)\r\nEnd Function";
                 Assert.False(File.Exists(w.P("Northwind Systems/OpenDX/Scripts/fix.vbs")));
@@ -318,20 +318,20 @@ namespace Tests
             string refusal = null;
             using (var main = Start())
             {
-                var tree = Get<DevExpress.XtraTreeList.TreeList>(main, "tlSettings");
+                var tree = Tree(main);
                 void Remove(string name, params (string, Action<Form>)[] answers)
                 {
-                    tree.SelectNode(tree.Nodes[2].Nodes.Single(n => ((TreeViewItem)tree.GetRow(n.Id)).Name == name));
+                    tree.SelectNode(Node(tree, 2, name));
                     Answer(() => Call(main, "RemoveScriptClick", null, EventArgs.Empty),
-                        new[] { ("MessageBox", (Action<Form>)(f => f.Controls.OfType<Button>().First(b => b.Text.Contains("Yes")).PerformClick())) }.Concat(answers).ToArray());
+                        new[] { ("MessageBox", Click("Yes")) }.Concat(answers).ToArray());
                 }
                 Remove("used.vbs", ("MessageBox", f =>
                 {
-                    refusal = string.Join("|", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Select(x => x.GetValue(f)).OfType<string>());
-                    f.Controls.OfType<Button>().Single().PerformClick();
+                    refusal = Get<string>(f, "msgbox_text");
+                    Click("OK")(f);
                 }));
                 Remove("spare.vbs");
-                Assert.Equal(new[] { "used.vbs" }, tree.Nodes[2].Nodes.Select(n => ((TreeViewItem)tree.GetRow(n.Id)).Name));
+                Assert.Equal(new[] { "used.vbs" }, tree.Nodes[2].Nodes.Select(n => Row(tree, n).Name));
             }
             Assert.Contains("used in the following packages:\r\n\r\n\tHR", refusal);
             Assert.Equal(new[] { "used.vbs" }, ImportSettings.Instance.Scripts());
@@ -432,23 +432,6 @@ namespace Tests
             return p;
         }
 
-        void WriteLockBox()
-        {
-            using (var res = typeof(FrmMain).Assembly.GetManifestResourceStream("ImportConfig.LockBox.exe"))
-            using (var file = File.Create(w.P("Northwind Systems/OpenDX/LockBox.exe")))
-            {
-                res.CopyTo(file);
-            }
-        }
-
-        static FrmMain Start()
-        {
-            var main = new FrmMain();
-            main.Show();
-            Application.DoEvents();
-            return main;
-        }
-
         static void Time(Control editor, int hour, int minute) =>
             Find<DateTimePicker>(editor, "teTimeToRun").Value = DateTime.Today.AddHours(hour).AddMinutes(minute);
 
@@ -474,52 +457,5 @@ namespace Tests
         }
 
         static IEnumerable<Control> AllControls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
-
-        static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).First();
-
-        static T Get<T>(object o, string field) =>
-            (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(o);
-
-        static object Call(object o, string method, params object[] args) =>
-            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args.Length == 0 ? null : args);
-
-        /// <summary>
-        /// Runs a call that opens modal windows and answers them in turn: each step acts on the
-        /// topmost modal window once its type name holds the step's name. The step runs from the
-        /// window's message queue, since Mono's timer does not tick again while its handler runs.
-        /// A window left unanswered is closed after ten seconds; every step must have been used.
-        /// </summary>
-        static void Answer(Action call, params (string form, Action<Form> act)[] steps)
-        {
-            var queue = new Queue<(string form, Action<Form> act)>(steps);
-            var busy = new HashSet<Form>();
-            var ticks = 0;
-            using (var timer = new Timer { Interval = 20 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    var top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                    if (top == null || busy.Contains(top))
-                    {
-                        return;
-                    }
-                    if (++ticks > 500 || queue.Count == 0 || !top.GetType().Name.Contains(queue.Peek().form))
-                    {
-                        if (ticks > 500) top.Close();
-                        return;
-                    }
-                    var act = queue.Dequeue().act;
-                    busy.Add(top);
-                    top.BeginInvoke((Action)(() =>
-                    {
-                        act(top);
-                        busy.Remove(top);
-                    }));
-                };
-                timer.Start();
-                call();
-            }
-            Assert.Empty(queue);
-        }
     }
 }

@@ -43,6 +43,16 @@ namespace Tests
         /// <summary>Full path of a name relative to the folder.</summary>
         public string P(string name) => Path.Combine(Dir, name);
 
+        /// <summary>Writes LockBox.exe into the common folder from the program's resource, as FrmMain does.</summary>
+        public void WriteLockBox()
+        {
+            using (var res = typeof(ImportConfig.FrmMain).Assembly.GetManifestResourceStream("ImportConfig.LockBox.exe"))
+            using (var file = File.Create(P("Northwind Systems/OpenDX/LockBox.exe")))
+            {
+                res.CopyTo(file);
+            }
+        }
+
         /// <summary>Runs the program built from a project folder (e.g. 001_RelocateFiles) under Mono here; returns its exit code.</summary>
         public int Mono(string project, string args = "")
         {
