@@ -82,11 +82,9 @@ namespace DevExpress.Utils
     {
         public ToolTipControlInfo(object obj, string text)
         {
-            Object = obj;
             Text = text;
         }
 
-        public object Object { get; set; }
         public string Text { get; set; }
         public string Title { get; set; }
     }
@@ -112,11 +110,7 @@ namespace DevExpress.Utils
         private readonly ToolTip _tip = new ToolTip();
         private string _shown;
 
-        public ToolTipController()
-        {
-        }
-
-        public ToolTipController(IContainer container) : this()
+        public ToolTipController(IContainer container)
         {
             container.Add(this);
         }
@@ -185,10 +179,6 @@ namespace DevExpress.Utils
     public class SvgImageCollection : Component, ISupportInitialize
     {
         private readonly List<string> _names = new List<string>();
-
-        public SvgImageCollection()
-        {
-        }
 
         public SvgImageCollection(IContainer container)
         {
@@ -267,12 +257,6 @@ namespace DevExpress.Utils.Drawing
 
     public class GraphicsCache
     {
-        public GraphicsCache(Graphics graphics)
-        {
-            Graphics = graphics;
-        }
-
-        public Graphics Graphics { get; }
         public GraphicsPaint Paint { get; } = new GraphicsPaint();
     }
 }

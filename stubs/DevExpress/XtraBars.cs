@@ -219,10 +219,6 @@ namespace DevExpress.XtraBars
     /// </summary>
     public class BarManager : Component, ISupportInitialize
     {
-        public BarManager()
-        {
-        }
-
         public BarManager(IContainer container)
         {
             container.Add(this);

@@ -18,10 +18,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         public EditorButton(ButtonPredefines kind)
         {
-            Kind = kind;
         }
-
-        public ButtonPredefines Kind { get; set; }
     }
 
     public class EditorButtonCollection : List<EditorButton>
@@ -91,15 +88,13 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
-    /// <summary>Mask settings are kept; the "mask" of a time editor sets its display format.</summary>
+    /// <summary>The "mask" of a time editor sets its display format; other mask settings are ignored.</summary>
     public class MaskSettings
     {
-        private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
         internal Control Owner;
 
         public void Set(string name, object value)
         {
-            _values[name] = value;
             if (name == "mask" && Owner is DateTimePicker picker)
             {
                 picker.CustomFormat = value as string;

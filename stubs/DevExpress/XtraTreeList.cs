@@ -54,8 +54,6 @@ namespace DevExpress.XtraTreeList
         public BeforeFocusNodeEventArgs(TreeListNode node) : base(node)
         {
         }
-
-        public bool CanFocus { get; set; } = true;
     }
 
     public delegate void BeforeFocusNodeEventHandler(object sender, BeforeFocusNodeEventArgs e);
@@ -81,7 +79,7 @@ namespace DevExpress.XtraTreeList
             Graphics = graphics;
             Bounds = bounds;
             Appearance = appearance;
-            Cache = new GraphicsCache(graphics);
+            Cache = new GraphicsCache();
             CellText = node.GetDisplayText(column);
         }
 
@@ -418,9 +416,7 @@ namespace DevExpress.XtraTreeList
             base.OnBeforeSelect(e);
             if (!_building)
             {
-                var args = new BeforeFocusNodeEventArgs((TreeListNode) e.Node?.Tag);
-                BeforeFocusNode?.Invoke(this, args);
-                e.Cancel = !args.CanFocus;
+                BeforeFocusNode?.Invoke(this, new BeforeFocusNodeEventArgs((TreeListNode) e.Node?.Tag));
             }
         }
 
