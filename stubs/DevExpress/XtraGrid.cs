@@ -4,7 +4,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
@@ -45,20 +44,13 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>
-        /// A list, a DataTable (or other list source) or a data reader, which is read into a DataTable.
+        /// A list or a DataTable (or other list source).
         /// </summary>
         public new object DataSource
         {
             get => _dataSource;
             set
             {
-                if (value is IDataReader reader)
-                {
-                    var table = new DataTable();
-                    table.Load(reader);
-                    value = table;
-                }
-
                 _dataSource = value;
                 if (_updating == 0)
                 {
