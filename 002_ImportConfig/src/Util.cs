@@ -101,7 +101,7 @@ namespace ImportConfig
         }
 
         /// <summary>
-        /// AD attributes whose values are read as strings. DoubleQuotedAttributes names none.
+        /// AD attributes whose values are read as strings; none are named.
         /// </summary>
         public static List<string> DoubleQuotedAdAttributes()
         {
