@@ -255,6 +255,56 @@ namespace Tests
         }
 
         [Fact]
+        public void RowOptionsStayOnTheirRowsWhileRowsAreClicked()
+        {
+            var csv = new CsvPackage("Package1", null) { Name = "HR", Fields = "EmpNo,Card" };
+            using (var uc = new UcPackages())
+            {
+                uc.InitializeFromPackage(csv);
+                Answer(() => Call(uc, "btnConfigureRows_Click", null, EventArgs.Empty),
+                    ("FrmConfigureColumns", f =>
+                    {
+                        Call(f, "barBtnAutoFill_ItemClick", null, null);
+                        Cell(f, "colDest", 0, "Employee ID");
+                        Cell(f, "colDest", 1, "Keycard");
+                        ClickRow(f, 0);
+                        Find<CheckEdit>(f, "chkUnique").Checked = true;
+                        ClickRow(f, 1);
+                        ClickRow(f, 0);
+                        ClickRow(f, 1, indicator: true);
+                        Find<CheckEdit>(f, "chkIgnoreEmptySource").Checked = true;
+                        Find<Button>(f, "btnOk").PerformClick();
+                    }));
+            }
+            Assert.Equal(new[] { "EmpNo>Employee ID:8", "Card>Keycard:1" }, csv.Rows.Select(r => $"{r.Source}>{r.Destination}:{r.Options}"));
+        }
+
+        [Fact]
+        public void CancelLeavesThePackageRowsAsTheyWere()
+        {
+            var csv = new CsvPackage("Package1", null) { Name = "HR", Fields = "EmpNo,Card,Dept" };
+            csv.Rows = new List<PackageRow>
+            {
+                new PackageRow { Source = "EmpNo", Destination = "Employee ID", Parameter = "", Options = 8, SortOrder = 1 },
+                new PackageRow { Source = "Card", Destination = "Keycard", Parameter = "", SortOrder = 2 },
+                new PackageRow { Source = "Dept", Destination = "User Field", Parameter = "7", SortOrder = 3 },
+            };
+            using (var uc = new UcPackages())
+            {
+                uc.InitializeFromPackage(csv);
+                Answer(() => Call(uc, "btnConfigureRows_Click", null, EventArgs.Empty),
+                    ("FrmConfigureColumns", f =>
+                    {
+                        Cell(f, "colDest", 1, "Email");
+                        ClickRow(f, 0);
+                        Call(f, "barBtnRemoveRow_ItemClick", null, null);
+                        Find<Button>(f, "btnCancel").PerformClick();
+                    }));
+            }
+            Assert.Equal(new[] { "EmpNo>Employee ID:1", "Card>Keycard:2", "Dept>User Field:3" }, csv.Rows.Select(r => $"{r.Source}>{r.Destination}:{r.SortOrder}"));
+        }
+
+        [Fact]
         public void AccessLevelMappingIsSavedInItsSection()
         {
             var csv = new CsvPackage("Package7", null) { Name = "HR" };
@@ -454,6 +504,18 @@ namespace Tests
             var index = grid.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == tag).Index;
             grid.CurrentCell = grid[index, row];
             grid[index, row].Value = value;
+        }
+
+        /// <summary>Clicks a cell of a row of the rows window, or the row's indicator, with the mouse's button down and up.</summary>
+        static void ClickRow(Form f, int row, bool indicator = false)
+        {
+            var grid = Get<DataGridView>(f, "gridRows");
+            var cell = grid.GetCellDisplayRectangle(1, row, true);
+            var lParam = (IntPtr)(((cell.Y + cell.Height / 2) << 16) | (indicator ? 5 : cell.X + 5));
+            var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            wndProc.Invoke(grid, new object[] { Message.Create(grid.Handle, 0x201, (IntPtr)1, lParam) });
+            wndProc.Invoke(grid, new object[] { Message.Create(grid.Handle, 0x202, IntPtr.Zero, lParam) });
+            Application.DoEvents();
         }
 
         static IEnumerable<Control> AllControls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));

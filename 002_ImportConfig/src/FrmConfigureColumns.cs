@@ -29,9 +29,9 @@ namespace ImportConfig
 		{
 			this.InitializeComponent();
 			this._package = package;
-			// Adding or removing rows changes only this copied list. Package.Rows is replaced only
+			// The window edits copies of the rows in a list of its own. Package.Rows is replaced only
 			// when OK passes validation.
-			this._rows = new List<PackageRow>(package.Rows);
+			this._rows = package.Rows.Select(r => new PackageRow { Source = r.Source, Destination = r.Destination, Parameter = r.Parameter, Options = r.Options, SortOrder = r.SortOrder }).ToList();
 		}
 
 		private void FrmConfigureColumns_Load(object sender, EventArgs e)

@@ -79,6 +79,24 @@ namespace DevExpress.XtraGrid
         {
             MainView?.RefreshData();
         }
+
+        /// <summary>
+        /// A plain click on a cell or on a row's indicator makes that row the focused and only
+        /// selected row; Ctrl or Shift leave the selection to the grid. The view raises
+        /// SelectionChanged once, after the selection has settled.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            var rowIndex = HitTest(e.X, e.Y).RowIndex;
+            MainView?.BeginSelection();
+            base.OnMouseDown(e);
+            if (MainView != null && rowIndex >= 0 && (ModifierKeys & (Keys.Control | Keys.Shift)) == 0)
+            {
+                MainView.FocusedRowHandle = rowIndex;
+            }
+
+            MainView?.EndSelection();
+        }
     }
 }
 
@@ -210,6 +228,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private List<object> _rows = new List<object>();
         private int _focusedRow = GridControl.InvalidRowHandle;
         private bool _refreshing;
+        private int _selecting;
+        private bool _selectionChanged;
 
         public event SelectionChangedEventHandler SelectionChanged;
         public event CancelEventHandler ShowingEditor;
@@ -313,13 +333,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var oldCount = _rows.Count;
             var focused = FocusedRowHandle;
+            // An open editor's value goes to the row it was opened on.
+            _grid.EndEdit();
             _rows = rows;
             if (_rows.Count < _grid.Rows.Count)
             {
                 // Mono's grid fails when the current row is among those removed, and its RowCount
                 // keeps one row too many when lowered.
                 _refreshing = true;
-                _grid.EndEdit();
                 _grid.CurrentCell = null;
                 while (_grid.Rows.Count > _rows.Count)
                 {
@@ -361,7 +382,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
             };
             grid.CurrentCellChanged += OnCurrentCellChanged;
-            grid.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
+            grid.SelectionChanged += (s, e) =>
+            {
+                _selectionChanged = true;
+                RaiseSelectionChanged();
+            };
             grid.EditingControlShowing += OnEditingControlShowing;
             grid.CurrentCellDirtyStateChanged += (s, e) =>
             {
@@ -371,6 +396,26 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
             };
             grid.DataError += (s, e) => e.ThrowException = false;
+        }
+
+        internal void BeginSelection()
+        {
+            _selecting++;
+        }
+
+        internal void EndSelection()
+        {
+            _selecting--;
+            RaiseSelectionChanged();
+        }
+
+        private void RaiseSelectionChanged()
+        {
+            if (_selecting == 0 && _selectionChanged)
+            {
+                _selectionChanged = false;
+                SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
+            }
         }
 
         /// <summary>
