@@ -32,15 +32,10 @@ namespace ImportConfig
         {
             components = new System.ComponentModel.Container();
             lbxColumns = new DevExpress.XtraEditors.ListBoxControl();
-            txtColumn = new DevExpress.XtraEditors.TextEdit();
-            btnAdd = new DevExpress.XtraEditors.SimpleButton();
-            btnRemove = new DevExpress.XtraEditors.SimpleButton();
             btnLoadFromFile = new DevExpress.XtraEditors.SimpleButton();
             btnClose = new DevExpress.XtraEditors.SimpleButton();
-            btnCancel = new DevExpress.XtraEditors.SimpleButton();
             xtraOpenFileDialog1 = new DevExpress.XtraEditors.XtraOpenFileDialog(components);
             ((System.ComponentModel.ISupportInitialize)lbxColumns).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)txtColumn.Properties).BeginInit();
             SuspendLayout();
             // 
             // lbxColumns
@@ -48,38 +43,8 @@ namespace ImportConfig
             lbxColumns.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             lbxColumns.Location = new System.Drawing.Point(12, 12);
             lbxColumns.Name = "lbxColumns";
-            lbxColumns.SelectionMode = SelectionMode.MultiExtended;
-            lbxColumns.Size = new System.Drawing.Size(373, 380);
+            lbxColumns.Size = new System.Drawing.Size(373, 416);
             lbxColumns.TabIndex = 0;
-            // 
-            // txtColumn
-            // 
-            txtColumn.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            txtColumn.Location = new System.Drawing.Point(12, 401);
-            txtColumn.Name = "txtColumn";
-            txtColumn.Properties.NullValuePrompt = "Column name";
-            txtColumn.Size = new System.Drawing.Size(211, 20);
-            txtColumn.TabIndex = 1;
-            // 
-            // btnAdd
-            // 
-            btnAdd.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            btnAdd.Location = new System.Drawing.Point(229, 399);
-            btnAdd.Name = "btnAdd";
-            btnAdd.Size = new System.Drawing.Size(75, 23);
-            btnAdd.TabIndex = 2;
-            btnAdd.Text = "Add";
-            btnAdd.Click += btnAdd_Click;
-            // 
-            // btnRemove
-            // 
-            btnRemove.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            btnRemove.Location = new System.Drawing.Point(310, 399);
-            btnRemove.Name = "btnRemove";
-            btnRemove.Size = new System.Drawing.Size(75, 23);
-            btnRemove.TabIndex = 3;
-            btnRemove.Text = "Remove";
-            btnRemove.Click += btnRemove_Click;
             // 
             // btnLoadFromFile
             // 
@@ -95,22 +60,12 @@ namespace ImportConfig
             // 
             btnClose.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             btnClose.DialogResult = DialogResult.OK;
-            btnClose.Location = new System.Drawing.Point(211, 435);
+            btnClose.Location = new System.Drawing.Point(292, 435);
             btnClose.Name = "btnClose";
             btnClose.Size = new System.Drawing.Size(93, 23);
             btnClose.TabIndex = 5;
             btnClose.Text = "Save and Close";
             btnClose.Click += btnClose_Click;
-            // 
-            // btnCancel
-            // 
-            btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            btnCancel.DialogResult = DialogResult.Cancel;
-            btnCancel.Location = new System.Drawing.Point(310, 435);
-            btnCancel.Name = "btnCancel";
-            btnCancel.Size = new System.Drawing.Size(75, 23);
-            btnCancel.TabIndex = 6;
-            btnCancel.Text = "Cancel";
             // 
             // xtraOpenFileDialog1
             // 
@@ -121,21 +76,17 @@ namespace ImportConfig
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            CancelButton = btnCancel;
             ClientSize = new System.Drawing.Size(398, 466);
-            Controls.Add(btnCancel);
             Controls.Add(btnClose);
             Controls.Add(btnLoadFromFile);
-            Controls.Add(btnRemove);
-            Controls.Add(btnAdd);
-            Controls.Add(txtColumn);
             Controls.Add(lbxColumns);
+            KeyPreview = true;
             Name = "FrmCsvColumns";
             StartPosition = FormStartPosition.CenterParent;
             Text = "CSV File Column Definition";
             Load += FrmCsvColumns_Load;
+            KeyPress += FrmCsvColumns_KeyPress;
             ((System.ComponentModel.ISupportInitialize)lbxColumns).EndInit();
-            ((System.ComponentModel.ISupportInitialize)txtColumn.Properties).EndInit();
             ResumeLayout(false);
             PerformLayout();
         }
@@ -143,12 +94,8 @@ namespace ImportConfig
         #endregion
 
         private DevExpress.XtraEditors.ListBoxControl lbxColumns;
-        private DevExpress.XtraEditors.TextEdit txtColumn;
-        private DevExpress.XtraEditors.SimpleButton btnAdd;
-        private DevExpress.XtraEditors.SimpleButton btnRemove;
         private DevExpress.XtraEditors.SimpleButton btnLoadFromFile;
         private DevExpress.XtraEditors.SimpleButton btnClose;
-        private DevExpress.XtraEditors.SimpleButton btnCancel;
         private DevExpress.XtraEditors.XtraOpenFileDialog xtraOpenFileDialog1;
     }
 }

@@ -22,7 +22,7 @@ namespace ImportConfig
 
         /// <summary>
         /// The delimiters are character codes, as CsvPackage keeps them. Without a header row
-        /// there are no names to load, so they can only be typed.
+        /// the file holds no names, so Load From File is off.
         /// </summary>
         public FrmCsvColumns(bool hasHeaderRow, int fieldDelimeter, int textDelimeter, IEnumerable<string> columns)
         {
@@ -39,13 +39,22 @@ namespace ImportConfig
         }
 
         /// <summary>
-        /// Columns is rebuilt from the list only here, so Cancel leaves the passed-in columns
+        /// Columns is rebuilt from the list only here, so Escape leaves the passed-in columns
         /// unchanged.
         /// </summary>
         private void btnClose_Click(object sender, EventArgs e)
         {
             _columns.Clear();
             _columns.AddRange(lbxColumns.Items.Cast<object>().Select(i => i.ToString()));
+        }
+
+        private void FrmCsvColumns_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // 27 is Escape, which closes as Cancel.
+            if (e.KeyChar != 27) return;
+            DialogResult = DialogResult.Cancel;
+            e.Handled = true;
+            Close();
         }
 
         /// <summary>
@@ -67,23 +76,6 @@ namespace ImportConfig
             using (var parser = new CsvParser(reader, config))
             {
                 if (parser.Read()) lbxColumns.Items.AddRange(parser.Record);
-            }
-        }
-
-        private void btnAdd_Click(object sender, EventArgs e)
-        {
-            var name = txtColumn.Text.Trim();
-            if (name.Length == 0) return;
-
-            lbxColumns.Items.Add(name);
-            txtColumn.Text = string.Empty;
-        }
-
-        private void btnRemove_Click(object sender, EventArgs e)
-        {
-            foreach (var item in lbxColumns.SelectedItems.Cast<object>().ToList())
-            {
-                lbxColumns.Items.Remove(item);
             }
         }
     }

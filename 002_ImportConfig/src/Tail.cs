@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace ImportConfig
@@ -36,8 +35,8 @@ namespace ImportConfig
         }
 
         /// <summary>
-        /// Only lines containing this text, or matching it as a regular expression, are raised;
-        /// empty lets every line through. Both ignore case.
+        /// Only lines containing this text, ignoring case, are raised; empty lets every line
+        /// through.
         /// </summary>
         public string LineFilter { get; set; }
 
@@ -69,8 +68,6 @@ namespace ImportConfig
                 {
                     using (var stream = new FileStream(_fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete))
                     {
-                        // A file shorter than what was read is a new file.
-                        if (stream.Length < position) position = 0;
                         stream.Position = position;
                         var bytes = new byte[stream.Length - position];
                         var read = stream.Read(bytes, 0, bytes.Length);
@@ -83,26 +80,14 @@ namespace ImportConfig
                         foreach (var line in lines.Take(lines.Length - 1).Skip(first))
                         {
                             if (_stop) return;
-                            if (Matches(line)) Changed?.Invoke(this, new TailEventArgs(line.TrimEnd('\r')));
+                            var filter = LineFilter;
+                            if (!string.IsNullOrEmpty(filter) && line.IndexOf(filter, StringComparison.OrdinalIgnoreCase) < 0) continue;
+                            Changed?.Invoke(this, new TailEventArgs(line.TrimEnd('\r')));
                         }
                     }
                 }
                 skip = false;
                 Thread.Sleep(250);
-            }
-        }
-
-        private bool Matches(string line)
-        {
-            var filter = LineFilter;
-            if (string.IsNullOrEmpty(filter) || line.IndexOf(filter, StringComparison.OrdinalIgnoreCase) >= 0) return true;
-            try
-            {
-                return Regex.IsMatch(line, filter, RegexOptions.IgnoreCase);
-            }
-            catch (ArgumentException)
-            {
-                return false;
             }
         }
     }

@@ -211,16 +211,8 @@ namespace DevExpress.Utils
 
     public class Images
     {
-        private readonly List<string> _keys = new List<string>();
-
         public void SetKeyName(int index, string name)
         {
-            while (_keys.Count <= index)
-            {
-                _keys.Add("");
-            }
-
-            _keys[index] = name;
         }
     }
 

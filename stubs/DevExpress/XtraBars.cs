@@ -14,9 +14,7 @@ namespace DevExpress.XtraBars
     public enum BarDockStyle
     {
         None,
-        Left,
         Top,
-        Right,
         Bottom,
         Standalone
     }
@@ -25,28 +23,19 @@ namespace DevExpress.XtraBars
     public enum BarCanDockStyle
     {
         None = 0,
-        Floating = 1,
-        Left = 2,
-        Top = 4,
-        Right = 8,
         Bottom = 16,
-        Standalone = 32,
-        All = 63
+        Standalone = 32
     }
 
     public enum BarItemPaintStyle
     {
         Standard,
-        Caption,
-        CaptionInMenu,
         CaptionGlyph
     }
 
     public enum BarDockControlBorder
     {
         Default,
-        None,
-        Top,
         Bottom
     }
 
@@ -54,12 +43,6 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item)
-        {
-            Item = item;
-        }
-
-        public BarItem Item { get; }
     }
 
     public class BarShortcut
@@ -134,7 +117,7 @@ namespace DevExpress.XtraBars
 
         public void PerformClick()
         {
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this));
+            ItemClick?.Invoke(this, new ItemClickEventArgs());
         }
 
         internal virtual ToolStripItem CreateView(bool inMenu)
@@ -194,7 +177,7 @@ namespace DevExpress.XtraBars
         public int DockCol { get; set; }
         public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; }
-        public BarCanDockStyle CanDockStyle { get; set; } = BarCanDockStyle.All;
+        public BarCanDockStyle CanDockStyle { get; set; }
         public List<LinkPersistInfo> LinksPersistInfo { get; } = new List<LinkPersistInfo>();
         public BarOptions OptionsBar { get; } = new BarOptions();
         public bool Visible { get; set; } = true;

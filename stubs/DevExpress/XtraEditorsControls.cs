@@ -66,21 +66,6 @@ namespace DevExpress.XtraEditors.Controls
             Owner?.Items.Insert(index, item);
         }
 
-        protected override void SetItem(int index, object item)
-        {
-            base.SetItem(index, item);
-            if (Owner != null)
-            {
-                Owner.Items[index] = item;
-            }
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            Owner?.Items.RemoveAt(index);
-        }
-
         protected override void ClearItems()
         {
             base.ClearItems();
