@@ -80,6 +80,7 @@ namespace ImportConfig
             // 
             // btnOk
             // 
+            btnOk.DialogResult = DialogResult.OK;
             btnOk.Location = new System.Drawing.Point(154, 72);
             btnOk.Name = "btnOk";
             btnOk.Size = new System.Drawing.Size(75, 23);

@@ -23,8 +23,7 @@ namespace ImportConfig
         }
 
         /// <summary>
-        /// An empty name, or one already used (ignoring case), keeps the dialog open. OK is set
-        /// here rather than on the button, since Mono closes a dialog once its button sets it.
+        /// An empty name, or one already used (ignoring case), keeps the dialog open.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
@@ -33,6 +32,8 @@ namespace ImportConfig
             {
                 XtraMessageBox.Show(name.Length == 0 ? "Enter a package name." : $"A package named '{name}' already exists.",
                     "Add Package", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // btnOk has DialogResult.OK, so resetting it here keeps the dialog open.
+                DialogResult = DialogResult.None;
                 return;
             }
 
@@ -45,7 +46,6 @@ namespace ImportConfig
                 default: Package = new XmlPackage("", null); break;
             }
             Package.Name = name;
-            DialogResult = DialogResult.OK;
         }
     }
 }

@@ -14,18 +14,18 @@ namespace ImportConfig
         }
 
         /// <summary>
-        /// An empty name keeps the dialog open. OK is set here rather than on the button, since
-        /// Mono closes a dialog once its button sets it.
+        /// An empty name keeps the dialog open.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
             if (ScriptName.Length > 0)
             {
-                DialogResult = DialogResult.OK;
                 return;
             }
 
             XtraMessageBox.Show("Enter a script name.", "Add Script", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            // btnOk has DialogResult.OK, so resetting it here keeps the dialog open.
+            DialogResult = DialogResult.None;
         }
     }
 }

@@ -19,19 +19,19 @@ namespace ImportConfig
         }
 
         /// <summary>
-        /// An empty name, or one already used (ignoring case), keeps the dialog open. OK is set
-        /// here rather than on the button, since Mono closes a dialog once its button sets it.
+        /// An empty name, or one already used (ignoring case), keeps the dialog open.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
             if (PackageName.Length > 0 && !_packageNames.Contains(PackageName, StringComparer.OrdinalIgnoreCase))
             {
-                DialogResult = DialogResult.OK;
                 return;
             }
 
             XtraMessageBox.Show(PackageName.Length == 0 ? "Enter a package name." : $"A package named '{PackageName}' already exists.",
                 "Copy Package", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            // btnOk has DialogResult.OK, so resetting it here keeps the dialog open.
+            DialogResult = DialogResult.None;
         }
     }
 }

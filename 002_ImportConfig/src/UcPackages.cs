@@ -152,8 +152,8 @@ namespace ImportConfig
             _activeDirDetails.Visible = false;
             _dbDetails.Visible = false;
             _xmlFileDetails.Visible = false;
-            // Selecting the item raises cbxScheduleType_SelectedIndexChanged. That handler
-            // regenerates the key and writes it back to PackageSchedule, so loading a package also
+            // Selecting the item runs cbxScheduleType_SelectedIndexChanged, also when the item was
+            // already selected. That handler regenerates the key and writes it back to PackageSchedule, so loading a package also
             // rewrites its schedule string.
             SetScheduleType(package.PackageSchedule);
 
@@ -336,9 +336,9 @@ namespace ImportConfig
             {
                 if (item.Scheduler.ScheduleCode == selected)
                 {
-                    // Assigning SelectedItem raises SelectedIndexChanged before EndUpdate here is
-                    // reached, so the handler's own BeginUpdate/EndUpdate pair runs inside this
-                    // one.
+                    // The handler runs before EndUpdate here is reached: called directly when the
+                    // item is already selected, else raised by assigning SelectedItem. So the
+                    // handler's own BeginUpdate/EndUpdate pair runs inside this one.
                     item.Scheduler.BeginUpdate();
                     item.Scheduler.ScheduleKey = _scheduleKey;
                     if (cbxScheduleType.SelectedItem == item)
