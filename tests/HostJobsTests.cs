@@ -35,7 +35,7 @@ namespace Tests
                 var db = AccessDb(work, ("SiteDriverSMTPServer", 0, "mail.example.com"), ("SiteDriverSMTPPort", 587, ""),
                     ("SiteDriverSMTPAuth", 0, Auth("<USERNAME>mailer</USERNAME><PASSWORD>p@ss</PASSWORD>")),
                     ("SiteDriverSMTPUseTLS", 1, ""));
-                Query(db, "INSERT INTO DNASettings VALUES ('SiteDriverSMTPServer', 'OTHERPC', 0, 'other.example.com')");
+                Query(db, "INSERT INTO DNASettings VALUES (@p0, @p1, @p2, @p3)", "SiteDriverSMTPServer", "OTHERPC", 0, "other.example.com");
                 using (var main = Start())
                 {
                     var settings = Get<ucSettings>(main, "_settingsCtrl");
@@ -386,9 +386,10 @@ namespace Tests
         {
             var file = work.P("people.sqlite");
             Query(file, "CREATE TABLE People (Id INTEGER, Name TEXT, Secret TEXT)");
-            foreach (var name in new[] { "Alice", "Bob", "Carol" })
+            var names = new[] { "Alice", "Bob", "Carol" };
+            for (var i = 0; i < names.Length; i++)
             {
-                Query(file, "INSERT INTO People VALUES ((SELECT COUNT(*) + 1 FROM People), @p0, 'x')", name);
+                Query(file, "INSERT INTO People VALUES (@p0, @p1, @p2)", i + 1, names[i], "x");
             }
             return file;
         }

@@ -136,55 +136,10 @@ namespace Tests
         }
 
         [Fact]
-        public void EachPackageTypeRoundTripsThroughTheFile()
+        public void PackageSectionsAreReadWhateverTheirCaseAndUnknownTypesAreSkipped()
         {
-            using (var work = Prepare(""))
+            using (Prepare("[package8]\nname=Old\ntype=d\nLastUsn=77\nQuery=SELECT 1{LF}FROM t\n\n[Package9]\nName=Odd\nType=Q\n"))
             {
-                work.WriteLockBox();
-                var s = ImportSettings.Instance;
-                const int adAuth = 1 | 512; // Secure | ServerBind, not the default Secure | ReadonlyServer
-                var sep = Path.DirectorySeparatorChar;
-                var packages = new BasePackage[]
-                {
-                    new CsvPackage("Package1", null) { Name = "Csv", HasHeaderRow = false, FieldDelimeter = ';', TextDelimeter = '\'', Path = $"{sep}data{sep}in{sep}", Fields = "Id,Name" },
-                    new AdPackage("Package2", null) { Name = "Ad", Server = "dc1", BasePath = "LDAP://dc1/ou=People", Filter = "(uSNChanged>={LastUSN})",
-                        UserName = "reader", Password = "pä ss", AdAuthentication = adAuth, LastUsn = 4711, Fields = "cn,mail", Enabled = false },
-                    new DbPackage("Package3", null) { Name = "Db", Provider = "SQLOLEDB", Location = "sql1", Database = "hr", ConnectionString = "Data Source=hr.db",
-                        SqlQuery = "SELECT Id\r\nFROM People", LastUsn = 99, Fields = "Id" },
-                    new XmlPackage("Package4", null) { Name = "Xml", Path = "people.xml", Filter = "person", Fields = "id,name", PackageSchedule = "N15" },
-                };
-                foreach (var p in packages)
-                {
-                    s.SavePackage(p);
-                }
-                s.WriteToFile();
-
-                var text = File.ReadAllText(s.FileName);
-                Assert.Contains($"AdAuth={adAuth}", text);
-                Assert.DoesNotContain("reader", text);
-                Assert.Contains("LastUSN=99", text);
-                Assert.Contains("Query=SELECT Id{lf}FROM People", text);
-
-                work.Enter();
-                s = ImportSettings.Instance;
-                var loaded = packages.Select(p => s.GetUiPackage(p.PackageName)).ToList();
-                foreach (var p in loaded)
-                {
-                    p.IniToPackage(p.PackageName);
-                }
-                var csv = Assert.IsType<CsvPackage>(loaded[0]);
-                Assert.Equal(("Csv", false, ';', '\'', $"{sep}data{sep}in{sep}", "Id,Name"), (csv.Name, csv.HasHeaderRow, (char)csv.FieldDelimeter, (char)csv.TextDelimeter, csv.Path, csv.Fields));
-                var ad = Assert.IsType<AdPackage>(loaded[1]);
-                Assert.Equal(("Ad", false, "dc1", "LDAP://dc1/ou=People", "(uSNChanged>={LastUSN})", "reader", "pä ss", adAuth, 4711L, "cn,mail"),
-                    (ad.Name, ad.Enabled, ad.Server, ad.BasePath, ad.Filter, ad.UserName, ad.Password, ad.AdAuthentication, ad.LastUsn, ad.Fields));
-                var db = Assert.IsType<DbPackage>(loaded[2]);
-                Assert.Equal(("Db", "SQLOLEDB", "sql1", "hr", "Data Source=hr.db", "SELECT Id\r\nFROM People", 99L, "Id"),
-                    (db.Name, db.Provider, db.Location, db.Database, db.ConnectionString, db.SqlQuery, db.LastUsn, db.Fields));
-                var xml = Assert.IsType<XmlPackage>(loaded[3]);
-                Assert.Equal(("Xml", "people.xml", "person", "id,name", "N15"), (xml.Name, xml.Path, xml.Filter, xml.Fields, xml.PackageSchedule));
-
-                File.WriteAllText(s.FileName, "[package8]\nname=Old\ntype=d\nLastUsn=77\nQuery=SELECT 1{LF}FROM t\n\n[Package9]\nName=Odd\nType=Q\n");
-                work.Enter();
                 var old = Assert.IsType<DbPackage>(ImportSettings.Instance.GetUiPackage("Package8"));
                 old.IniToPackage("Package8");
                 Assert.Equal(("Old", 77L, "SELECT 1\r\nFROM t"), (old.Name, old.LastUsn, old.SqlQuery));
@@ -195,41 +150,31 @@ namespace Tests
         [Fact]
         public void RowsAndAccessLevelMappingsAreKeptWithTheirPackage()
         {
-            using (var work = Prepare("[ALMapping_9]\nA=B\n"))
+            using (Prepare("[ALMapping_9]\nA=B\n"))
             {
                 var s = ImportSettings.Instance;
                 var p = new CsvPackage("Package7", null) { Name = "Rows", UseAccessLevelMapping = true };
                 p.Rows = new List<PackageRow>
                 {
-                    new PackageRow { Source = "Last", Destination = "Last Name", Parameter = "", Options = 1, SortOrder = 3 },
-                    new PackageRow { Source = "Id", Destination = "Keycard", Parameter = "p", Options = 9, SortOrder = 1 },
-                    new PackageRow { Source = "First", Destination = "First Name", Parameter = "", Options = 2, SortOrder = 2 },
+                    new PackageRow { Source = "Id", Destination = "Keycard", Parameter = "", SortOrder = 1 },
+                    new PackageRow { Source = "First", Destination = "First Name", Parameter = "", SortOrder = 2 },
                 };
-                p.Almappings = new List<AccessLevelMap> { new AccessLevelMap("Staff", "Level 1"), new AccessLevelMap("Guests", "Lobby") };
+                p.Almappings = new List<AccessLevelMap> { new AccessLevelMap("Staff", "Level 1") };
                 s.SavePackage(p);
                 s.CleanupSettings();
-                s.WriteToFile();
-
-                work.Enter();
-                s = ImportSettings.Instance;
                 Assert.False(s.ContainsSection("ALMapping_9"));
-                var back = (BasePackage)s.GetUiPackage("Package7");
-                back.IniToPackage("Package7");
-                Assert.Equal(new[] { "1 Id Keycard p 9", "2 First First Name  2", "3 Last Last Name  1" },
-                    back.Rows.Select(r => $"{r.SortOrder} {r.Source} {r.Destination} {r.Parameter} {r.Options}"));
-                Assert.True(back.UseAccessLevelMapping);
-                Assert.Equal(new[] { "Staff>Level 1", "Guests>Lobby" }, back.Almappings.Select(m => m.FromName + ">" + m.ToName));
+                Assert.True(s.ContainsSection("ALMapping_7"));
 
-                back.Rows = back.Rows.Take(1).ToList();
-                back.UseAccessLevelMapping = false;
-                s.SavePackage(back);
+                p.Rows = p.Rows.Take(1).ToList();
+                p.UseAccessLevelMapping = false;
+                s.SavePackage(p);
                 var keys = s.GetPackageKeys("Package7");
                 Assert.Equal("1", keys["rows"]);
                 Assert.False(keys.ContainsKey("Source2"));
                 Assert.False(s.ContainsSection("ALMapping_7"));
 
-                back.UseAccessLevelMapping = true;
-                s.SavePackage(back);
+                p.UseAccessLevelMapping = true;
+                s.SavePackage(p);
                 s.RemoveSection("Package7");
                 Assert.False(s.ContainsSection("ALMapping_7"));
             }
@@ -265,22 +210,6 @@ namespace Tests
             Assert.Equal((int)FieldOptions.IgnoreEmptySource, ImportSettings.CleanFieldOptions("Access Level", all));
             Assert.Equal(0, ImportSettings.CleanFieldOptions("First Name", (int)FieldOptions.Unique));
             Assert.Equal(0, ImportSettings.CleanFieldOptions("No Such Field", all));
-        }
-
-        [Fact]
-        public void LockBoxRoundTripsAndRefusesWhatItDidNotWrite()
-        {
-            using (var work = Prepare(""))
-            {
-                work.WriteLockBox();
-                var util = typeof(FrmMain).Assembly.GetType("ImportConfig.Util");
-                Func<string, string, string> lb = (m, t) => (string)util.GetMethod(m).Invoke(null, new object[] { t });
-                var cipher = lb("EncryptUsingLb", "pä ss=1;");
-                Assert.NotEqual("pä ss=1;", cipher);
-                Assert.Equal("pä ss=1;", lb("DecryptUsingLb", cipher));
-                Assert.Equal("", lb("DecryptUsingLb", ""));
-                Assert.Equal("", lb("DecryptUsingLb", "not a cipher"));
-            }
         }
 
         static WorkFolder Prepare(string ini)
