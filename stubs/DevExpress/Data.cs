@@ -6,8 +6,7 @@ namespace DevExpress.Data
     public enum ColumnSortOrder
     {
         None,
-        Ascending,
-        Descending
+        Ascending
     }
 
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);

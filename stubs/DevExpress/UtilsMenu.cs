@@ -8,10 +8,6 @@ namespace DevExpress.Utils.Menu
 {
     public class DXMenuItem
     {
-        public DXMenuItem()
-        {
-        }
-
         public DXMenuItem(string caption, EventHandler click, Image image)
         {
             Caption = caption;
@@ -37,7 +33,7 @@ namespace DevExpress.Utils.Menu
     }
 
     /// <summary>A menu shown as a ContextMenuStrip; a BeginGroup item gets a separator above it.</summary>
-    public class DXPopupMenu : DXMenuItem
+    public class DXPopupMenu
     {
         public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
 

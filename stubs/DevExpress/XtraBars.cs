@@ -127,11 +127,6 @@ namespace DevExpress.XtraBars
             view.Enabled = Enabled;
             view.Image = ImageOptions.Image;
             view.ToolTipText = string.IsNullOrEmpty(Hint) ? Caption : Hint;
-            if (view is ToolStripMenuItem menuItem && ItemShortcut != null)
-            {
-                menuItem.ShortcutKeyDisplayString = TypeDescriptor.GetConverter(typeof(Keys)).ConvertToString(ItemShortcut.Key);
-            }
-
             view.Click += (s, e) => PerformClick();
             _views.Add(view);
             return view;
@@ -156,8 +151,8 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem CreateView(bool inMenu)
         {
-            var view = inMenu ? base.CreateView(true) : new ToolStripDropDownButton(Caption);
-            BarManager.AddLinks(((ToolStripDropDownItem) view).DropDownItems, LinksPersistInfo, true);
+            var view = (ToolStripMenuItem) base.CreateView(true);
+            BarManager.AddLinks(view.DropDownItems, LinksPersistInfo, true);
             return view;
         }
     }

@@ -293,7 +293,7 @@ namespace DevExpress.XtraEditors
             {
                 if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.CurrentCulture, out var number))
                 {
-                    Value = Math.Max(Minimum, Math.Min(Maximum, number));
+                    Value = number;
                 }
                 else
                 {
@@ -469,7 +469,7 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
-    public class DXErrorProvider : ErrorProvider
+    public class DXErrorProvider
     {
     }
 }

@@ -80,20 +80,9 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemSpinEdit : RepositoryItemTextEdit
     {
-        private decimal _minValue;
         private decimal _maxValue;
 
         public bool IsFloatValue { get; set; } = true;
-
-        public decimal MinValue
-        {
-            get { return _minValue; }
-            set
-            {
-                _minValue = value;
-                ApplyRange();
-            }
-        }
 
         public decimal MaxValue
         {
@@ -111,14 +100,14 @@ namespace DevExpress.XtraEditors.Repository
             ApplyRange();
         }
 
-        /// <summary>As in DevExpress, MinValue and MaxValue both 0 means no limits.</summary>
+        /// <summary>As in DevExpress, MaxValue 0 (with MinValue 0) means no limits.</summary>
         private void ApplyRange()
         {
             if (Owner is NumericUpDown spin)
             {
-                bool none = _minValue == 0 && _maxValue == 0;
+                bool none = _maxValue == 0;
                 spin.Maximum = none ? decimal.MaxValue : _maxValue;
-                spin.Minimum = none ? decimal.MinValue : _minValue;
+                spin.Minimum = none ? decimal.MinValue : 0;
             }
         }
     }

@@ -213,7 +213,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsBehavior
     {
-        public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
     }
 
@@ -318,12 +317,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
 
             IEnumerable<object> rows = _list.Cast<object>();
-            foreach (var column in Columns.Where(c => c.SortOrder != ColumnSortOrder.None && c.Property != null).Reverse())
+            var sorted = Columns.FirstOrDefault(c => c.SortOrder == ColumnSortOrder.Ascending && c.Property != null);
+            if (sorted != null)
             {
-                Func<object, object> key = r => column.Property.GetValue(r);
-                rows = column.SortOrder == ColumnSortOrder.Ascending
-                    ? rows.OrderBy(key, Comparer<object>.Default)
-                    : rows.OrderByDescending(key, Comparer<object>.Default);
+                rows = rows.OrderBy(r => sorted.Property.GetValue(r), Comparer<object>.Default);
             }
 
             SetRows(rows.ToList());
@@ -447,7 +444,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
             SetRows(new List<object>());
             _grid.Columns.Clear();
-            _grid.ReadOnly = OptionsBehavior.ReadOnly || !OptionsBehavior.Editable;
+            _grid.ReadOnly = OptionsBehavior.ReadOnly;
             _grid.MultiSelect = OptionsSelection.MultiSelect;
             _grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
             _grid.RowHeadersVisible = OptionsView.ShowIndicator;

@@ -19,8 +19,7 @@ namespace DevExpress.XtraTreeList
     public enum TreeListViewStyle
     {
         Default,
-        TreeList,
-        TreeView
+        TreeList
     }
 
     public enum HitInfoType
@@ -333,7 +332,7 @@ namespace DevExpress.XtraTreeList
                 {
                     if (property != key && property != parent)
                     {
-                        Columns.Add(new TreeListColumn { FieldName = property.Name, Caption = property.Name, Visible = true });
+                        Columns.Add(new TreeListColumn { FieldName = property.Name, Visible = true });
                     }
                 }
             }
@@ -521,7 +520,6 @@ namespace DevExpress.XtraTreeList.Columns
     public class TreeListColumn
     {
         public string FieldName { get; set; }
-        public string Caption { get; set; }
         public bool Visible { get; set; }
         internal PropertyDescriptor Property { get; set; }
     }
@@ -535,18 +533,13 @@ namespace DevExpress.XtraTreeList.Columns
 namespace DevExpress.XtraTreeList.ViewInfo
 {
     /// <summary>
-    /// Names a cell as the object a tool tip is shown for.
+    /// The object a tool tip is shown for; the tool tip only passes it on.
     /// </summary>
     public class TreeListCellToolTipInfo
     {
         public TreeListCellToolTipInfo(Nodes.TreeListNode node, Columns.TreeListColumn column, object cellInfo)
         {
-            Node = node;
-            Column = column;
         }
-
-        public Nodes.TreeListNode Node { get; }
-        public Columns.TreeListColumn Column { get; }
     }
 }
 
