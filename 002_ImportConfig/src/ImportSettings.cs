@@ -181,7 +181,7 @@ namespace ImportConfig
         /// </summary>
         public int MaxPackageUsed()
         {
-            return GetPackageNames().Select(n => int.Parse(PackageSection.Match(n).Groups[1].Value)).DefaultIfEmpty(0).Max();
+            return GetPackageNames().Select(Util.PackageNumberFromName).DefaultIfEmpty(0).Max();
         }
 
         /// <summary>

@@ -61,8 +61,7 @@ namespace ImportConfig
         private static string RunLockBox(string option, string text)
         {
             var lockBox = Path.GetFullPath(Path.Combine(OpenDxCommonPath(), "LockBox.exe"));
-            var onWindows = Environment.OSVersion.Platform == PlatformID.Win32NT;
-            var info = new ProcessStartInfo(onWindows ? lockBox : "mono", onWindows ? option : $"\"{lockBox}\" {option}")
+            var info = new ProcessStartInfo(lockBox, option)
             {
                 UseShellExecute = false,
                 CreateNoWindow = true,

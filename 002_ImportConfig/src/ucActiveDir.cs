@@ -47,7 +47,6 @@ namespace ImportConfig.PackageUI
         public void SetBasePath(string basePath)
         {
             txtBasePath.Text = basePath;
-            _package.BasePath = basePath;
         }
 
         private void txtServer_EditValueChanged(object sender, EventArgs e)
