@@ -39,6 +39,17 @@ namespace Tests
         public static Action<Form> Click(string button) =>
             f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
 
+        /// <summary>Picks a file in Mono's open file dialog: its folder first, as the dialog may start in a missing Desktop folder.</summary>
+        public static Action<Form> PickFile(string file) => f =>
+        {
+            var name = f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            foreach (var path in new[] { System.IO.Path.GetDirectoryName(file), file })
+            {
+                name.Text = path;
+                ((Button)f.AcceptButton).PerformClick();
+            }
+        };
+
         /// <summary>
         /// Runs a call that opens modal windows and answers them in turn: each step acts on the
         /// topmost modal window once its type name holds the step's name. The step runs from the

@@ -256,7 +256,7 @@ namespace Tests
 
                     try
                     {
-                        Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/explorer")) + ":" + path);
+                        Environment.SetEnvironmentVariable("PATH", Path.Combine(WorkFolder.Root, "stubs/explorer") + ":" + path);
                         Environment.SetEnvironmentVariable("EXPLORER_LOG", explorerLog);
                         Get<BarItem>(main, "barButtonItem5").PerformClick();
                         Pump(() => File.Exists(explorerLog));
@@ -327,16 +327,7 @@ namespace Tests
                 host.Controls.Add(uc);
                 host.Show();
                 uc.InitializeFromPackage(package);
-                var pick = ("DialogForm", (Action<Form>)(f =>
-                {
-                    // The folder first: Mono's dialog may start in a missing Desktop folder.
-                    var name = f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                    foreach (var path in new[] { Path.GetDirectoryName(file), file })
-                    {
-                        name.Text = path;
-                        ((Button)f.AcceptButton).PerformClick();
-                    }
-                }));
+                var pick = ("DialogForm", PickFile(file));
                 var read = ("", (Action<Form>)(f =>
                 {
                     // Mono's message box keeps its text in msgbox_text.
@@ -372,7 +363,6 @@ namespace Tests
         static string AccessDb(WorkFolder work, params (string Name, int Value, string Text)[] rows)
         {
             var file = work.P("dna.sqlite");
-            File.Delete(file);
             Query(file, "CREATE TABLE DNASettings (SettingName TEXT, StationName TEXT, ValueSetting1 INTEGER, StringSetting1 TEXT)");
             foreach (var r in rows)
             {

@@ -26,7 +26,7 @@ namespace Tests
         [Fact]
         public void PackageDetailsOfEachTypeAreStoredOnSave()
         {
-            w.WriteLockBox();
+            Start().Dispose();
             var csv = new CsvPackage("Package1", null);
             var ad = new AdPackage("Package2", null);
             var db = new DbPackage("Package3", null);
@@ -465,15 +465,8 @@ namespace Tests
             Find<DateTimePicker>(editor, "teTimeToRun").Value = DateTime.Today.AddHours(hour).AddMinutes(minute);
 
         /// <summary>Loads from a file of the work folder through the window's open file dialog, as the user picks it there.</summary>
-        void LoadFile(Form form, string file)
-        {
-            Get<XtraOpenFileDialog>(form, "xtraOpenFileDialog1").InitialDirectory = w.Dir;
-            Answer(() => Find<Button>(form, "btnLoadFromFile").PerformClick(), ("DialogForm", f =>
-            {
-                f.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Top).First().Text = file;
-                f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-            }));
-        }
+        void LoadFile(Form form, string file) =>
+            Answer(() => Find<Button>(form, "btnLoadFromFile").PerformClick(), ("DialogForm", PickFile(w.P(file))));
 
         /// <summary>Sets a grid cell as the user's editor would, the row made current first.</summary>
         static void Cell(Form f, string column, int row, object value)

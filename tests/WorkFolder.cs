@@ -13,7 +13,7 @@ namespace Tests
     sealed class WorkFolder : IDisposable
     {
         static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
-        static readonly string Root = Path.GetFullPath(Path.Combine(Bin, "../../../.."));
+        public static readonly string Root = Path.GetFullPath(Path.Combine(Bin, "../../../.."));
 
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "opendx-" + Guid.NewGuid().ToString("N"));
 
@@ -42,16 +42,6 @@ namespace Tests
 
         /// <summary>Full path of a name relative to the folder.</summary>
         public string P(string name) => Path.Combine(Dir, name);
-
-        /// <summary>Writes LockBox.exe into the common folder from the program's resource, as FrmMain does.</summary>
-        public void WriteLockBox()
-        {
-            using (var res = typeof(ImportConfig.FrmMain).Assembly.GetManifestResourceStream("ImportConfig.LockBox.exe"))
-            using (var file = File.Create(P("Northwind Systems/OpenDX/LockBox.exe")))
-            {
-                res.CopyTo(file);
-            }
-        }
 
         /// <summary>Runs the program built from a project folder (e.g. 001_RelocateFiles) under Mono here; returns its exit code.</summary>
         public int Mono(string project, string args = "")
