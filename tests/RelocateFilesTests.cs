@@ -91,10 +91,17 @@ namespace Tests
         public void Existing_destination_is_not_overwritten_and_its_source_stays()
         {
             Directory.CreateDirectory(w.P(Common + "Samples"));
+            Directory.CreateDirectory(w.P(Common + "Scripts"));
             File.WriteAllText(w.P(Common + "Samples/s.csv"), "kept");
+            File.WriteAllText(w.P(Common + "Scripts/out.vbs"), "kept");
             Assert.Equal(0, w.Mono("001_RelocateFiles", "-S"));
             Assert.Equal("kept", File.ReadAllText(w.P(Common + "Samples/s.csv")));
             Assert.True(File.Exists(w.P("install/Samples/s.csv")));
+            Assert.True(File.Exists(w.P("ext/out.vbs")));
+            using (var zip = ZipFile.OpenRead(w.P("install/OpenDx_RelocatedFiles.zip")))
+            {
+                Assert.DoesNotContain("Scripts/out.vbs", zip.Entries.Select(e => e.FullName));
+            }
         }
     }
 }

@@ -32,6 +32,12 @@ namespace RelocateFiles
 
             //main section to do the work.
             string installPath = OpenDxInstallPath("Open DX");
+            if (string.IsNullOrEmpty(installPath))
+            {
+                WriteLogData("Install path not found. aborting" + Environment.NewLine);
+                Environment.ExitCode = 1;
+                return;
+            }
 
             WriteLogData("Creating new Log Path " + Environment.NewLine);
             Directory.CreateDirectory(OpenDxLogPath());
@@ -304,12 +310,14 @@ namespace RelocateFiles
             string registryLocation = $@"Software\WOW6432Node\Microsoft\Windows\CurrentVersion\Uninstall\{appId}_is1";
             try
             {
-                var key = Registry.LocalMachine.OpenSubKey(registryLocation);
-                if (key != null)
+                using (var key = Registry.LocalMachine.OpenSubKey(registryLocation))
                 {
-                    // Returns an empty string when the key or value is missing, because the
-                    // NullReferenceException from a missing value is swallowed below.
-                    result = key.GetValue("InstallLocation").ToString();
+                    if (key != null)
+                    {
+                        // Returns an empty string when the key or value is missing, because the
+                        // NullReferenceException from a missing value is swallowed below.
+                        result = key.GetValue("InstallLocation").ToString();
+                    }
                 }
             }
             catch (Exception)
