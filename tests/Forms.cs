@@ -54,7 +54,8 @@ namespace Tests
         /// Runs a call that opens modal windows and answers them in turn: each step acts on the
         /// topmost modal window once its type name holds the step's name. The step runs from the
         /// window's message queue, since Mono's timer does not tick again while its handler runs.
-        /// A window left unanswered is closed after ten seconds; every step must have been used.
+        /// A window left unanswered, or whose step threw, is closed after ten seconds; every step
+        /// must have been used.
         /// </summary>
         public static void Answer(Action call, params (string form, Action<Form> act)[] steps)
         {
@@ -79,8 +80,14 @@ namespace Tests
                     busy.Add(top);
                     top.BeginInvoke((Action)(() =>
                     {
-                        act(top);
-                        busy.Remove(top);
+                        try
+                        {
+                            act(top);
+                        }
+                        finally
+                        {
+                            busy.Remove(top);
+                        }
                     }));
                 };
                 timer.Start();

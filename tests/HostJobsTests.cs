@@ -97,6 +97,11 @@ namespace Tests
                 var table = Preview(xml, file).Table;
                 Assert.Equal(new[] { "id", "name" }, Columns(table));
                 Assert.Equal(new[] { "1|Alice", "2|Bob", "3|" }, Rows(table));
+
+                File.WriteAllText(file, "<people><person>");
+                var shown = Preview(xml, file);
+                Assert.Null(shown.Table);
+                Assert.NotNull(shown.Message);
             }
         }
 
@@ -172,9 +177,9 @@ namespace Tests
                     {
                         form.Show();
                         Assert.Equal("", Get<Control>(form, "lblServiceLocation").Text);
-                        var tick = Assert.Throws<TargetInvocationException>(() => Call(form, "timer1_Tick", form, EventArgs.Empty));
-                        Assert.IsType<InvalidOperationException>(tick.InnerException);
-                        Get<System.Windows.Forms.Timer>(form, "timer1").Stop();
+                        Call(form, "timer1_Tick", form, EventArgs.Empty);
+                        Assert.False(Get<SimpleButton>(form, "btnControl").Enabled);
+                        form.Close();
                     }
                 }
                 finally
@@ -292,12 +297,12 @@ namespace Tests
                 }
 
                 // Malformed auth data (not Base64, or not XML) is logged and leaves user and password
-                // unset, while the other settings are still read.
-                AccessDb(work, ("SiteDriverSMTPAuth", 0, "not base64!"), ("SiteDriverSMTPPort", 2525, ""));
+                // unset, while the other settings, one without a number among them, are still read.
+                AccessDb(work, ("SiteDriverSMTPAuth", 0, "not base64!"), ("SiteDriverSMTPServer", null, "mail.example.org"), ("SiteDriverSMTPPort", 2525, ""));
                 var smtp = new dnaSmtpSettings();
                 Assert.Null(smtp.UserName);
                 Assert.Null(smtp.Password);
-                Assert.Equal(2525, smtp.Port);
+                Assert.Equal(("mail.example.org", 2525), (smtp.ServerName, smtp.Port));
                 Assert.Contains("Unable to retrieve User/Password", File.ReadAllText(work.P("Northwind Systems/OpenDX/Logs/ImportConfig.log")));
                 Assert.False(smtp.ExtractSmtpAuthData(Auth("<USERNAME>mailer"), out var user, out var password));
                 Assert.Equal("", user + password);
@@ -360,7 +365,7 @@ namespace Tests
         static string Auth(string xml) => Convert.ToBase64String(Encoding.ASCII.GetBytes(xml));
 
         /// <summary>The access-control database the NOBJ32Lib stand-in reads, holding this machine's DNASettings rows.</summary>
-        static string AccessDb(WorkFolder work, params (string Name, int Value, string Text)[] rows)
+        static string AccessDb(WorkFolder work, params (string Name, int? Value, string Text)[] rows)
         {
             var file = work.P("dna.sqlite");
             Query(file, "CREATE TABLE DNASettings (SettingName TEXT, StationName TEXT, ValueSetting1 INTEGER, StringSetting1 TEXT)");

@@ -20,7 +20,7 @@ namespace Tests
     {
         const string Ini = "[General]\nAppLogDuration=14\nEmailServer=mail.example.org\nEmailPort=25\nEmailUseAuth=1\nPackageCount=2\n\n" +
             "[Package1]\nName=HR Staff\nType=T\nPkgEnabled=1\nPath=in\\\nPkgSchedule=DA[08:00]\nPkgEmail=\nPkgLastRun=03/01/2024 08:00:00\n" +
-            "PkgNextRun=03/02/2024 08:00:00\nrows=1\nSource1=EmpNo\nDestination1=Keycard\nParameter1=\nOptions1=0\n\n" +
+            "PkgNextRun=03/05/2024 08:00:00\nrows=1\nSource1=EmpNo\nDestination1=Keycard\nParameter1=\nOptions1=0\n\n" +
             "[Package3]\nName=Directory\nType=A\nPkgEnabled=0\nPkgSchedule=C\nPkgEmail=\nrows=0\n\n" +
             "[Scripts]\nScriptCount=1\nS1=fixname.vbs\n\n[fixname.vbs]\nFile=Northwind Systems\\OpenDX\\Scripts\\fixname.vbs\n";
 
@@ -111,11 +111,12 @@ namespace Tests
                     Answer(() => Call(main, "RemovePackageClick", null, null), ("MessageBox", Click("Yes")));
                     Assert.Equal(new[] { "Badges", "HR Contractors", "HR Staff" }, tree.Nodes[1].Nodes.Select(n => Row(tree, n).Name));
 
+                    tree.FocusedNode = Node(tree, 1, "HR Staff");
                     var node = ((TreeView)tree).Nodes[1].Nodes.Cast<TreeNode>().Single(n => n.Text == "HR Staff");
                     var tip = new ToolTipControllerGetActiveObjectInfoEventArgs(tree, new Point(node.Bounds.X + 5, node.Bounds.Y + 3));
                     Call(main, "toolTipController1_GetActiveObjectInfo", null, tip);
                     Assert.Equal("HR Staff (1)", tip.Info.Title);
-                    Assert.Equal("Type:\tCSV File\n\rEnabled:\tYes\n\rLast Run:\t03/01/2024 08:00:00\n\rNext Run:\t03/02/2024 08:00:00", tip.Info.Text);
+                    Assert.Equal("Type:\tCSV File\r\nEnabled:\tYes\r\nLast Run:\t03/01/2024 08:00:00\r\nNext Run:\t03/05/2024 08:00:00", tip.Info.Text);
 
                     Get<DevExpress.XtraBars.BarItem>(main, "barBtnSave").PerformClick();
                 }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ImportConfig;
@@ -91,58 +93,83 @@ namespace Tests
         {
             File.WriteAllText(IniPath, "[Package1]\nName=A\nType=T\nPkgSchedule=C\nPkgLastRun=01/15/2025 10:00:00\nrows=0\n" +
                 "[Package2]\nName=B\nType=T\nPkgSchedule=N45\nPkgLastRun=01/15/2025 10:00:00\nrows=0\n" +
-                "[Package3]\nName=C\nType=X\nPkgSchedule=\nrows=0\n");
+                "[Package3]\nName=C\nType=X\nPkgSchedule=\nrows=0\n" +
+                "[Package4]\nName=D\nType=X\nPkgSchedule=O2025-13-45[06:05]\nrows=0\n[Package5]\nName=E\nType=X\nPkgSchedule=O2025-03-01[25:99]\nrows=0\n");
             w.Enter();
-            var (p1, p2, p3) = (Load("Package1"), Load("Package2"), Load("Package3"));
-            using (var uc = new UcPackages())
+            // Run dates are read and written month first whatever the culture.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
             {
-                uc.InitializeFromPackage(p1);
-                var type = Find<ComboBox>(uc, "cbxScheduleType");
-                var next = Find<Control>(uc, "lblNextRun");
-                void Expect(string key, string run)
+                var (p1, p2, p3) = (Load("Package1"), Load("Package2"), Load("Package3"));
+                using (var uc = new UcPackages())
                 {
-                    Assert.Equal(key, p1.PackageSchedule);
-                    Assert.Equal(run, next.Text);
+                    uc.InitializeFromPackage(p1);
+                    var type = Find<ComboBox>(uc, "cbxScheduleType");
+                    var next = Find<Control>(uc, "lblNextRun");
+                    void Expect(string key, string run)
+                    {
+                        Assert.Equal(key, p1.PackageSchedule);
+                        Assert.Equal(run, next.Text);
+                    }
+
+                    type.SelectedIndex = 1;
+                    Find<NumericUpDown>(uc, "seMinutes").Value = 20;
+                    Expect("N20", "01/15/2025 10:20:00");
+                    type.SelectedIndex = 2;
+                    Find<NumericUpDown>(uc, "seHours").Value = 3;
+                    Expect("H03", "01/15/2025 13:00:00");
+                    type.SelectedIndex = 3;
+                    Find<ComboBox>(uc, "cbxDailyType").SelectedIndex = 2;
+                    Time(Get<Control>(uc, "_scheduleDaily"), 7, 30);
+                    Expect("DE[07:30]", "01/18/2025 07:30:00");
+                    type.SelectedIndex = 4;
+                    var weekly = Get<UcSchWeekly>(uc, "_scheduleWeekly");
+                    Find<ComboBox>(weekly, "cbxDayNo").SelectedIndex = 1;
+                    Find<ComboBox>(weekly, "cbxDayName").SelectedIndex = 4;
+                    Expect("W02fr[18:00]", "01/24/2025 18:00:00");
+                    type.SelectedIndex = 5;
+                    var monthly = Get<UcSchMonthly>(uc, "_scheduleMonthly");
+                    Find<ComboBox>(monthly, "cbxDayOfMonth").SelectedIndex = 30;
+                    Expect("MD31[18:00]", "01/31/2025 18:00:00");
+                    Find<ComboBox>(monthly, "cbxMonthlyType").SelectedIndex = 1;
+                    Find<ComboBox>(monthly, "cbxWeekOfMonth").SelectedIndex = 4;
+                    Find<ComboBox>(monthly, "cbxDayName").SelectedIndex = 4;
+                    Expect("MXnfr[18:00]", "01/31/2025 18:00:00");
+                    foreach (var (index, key, run) in new[] { (0, "MD01[18:00]", "02/01/2025 18:00:00"), (1, "MX1mo[18:00]", "02/03/2025 18:00:00"), (0, "MD01[18:00]", "02/01/2025 18:00:00") })
+                    {
+                        Find<ComboBox>(monthly, "cbxMonthlyType").SelectedIndex = index;
+                        Expect(key, run);
+                    }
+                    type.SelectedIndex = 6;
+                    Find<DateTimePicker>(uc, "deOneTimeDate").Value = new DateTime(2025, 3, 1);
+                    Time(Get<Control>(uc, "_scheduleOneTime"), 6, 5);
+                    Expect("O2025-03-01[06:05]", "03/01/2025 06:05:00");
+                    type.SelectedIndex = 0;
+                    Expect("C", "01/15/2025 10:00:00");
+
+                    // The next package has the same schedule type: its editor must now write into it.
+                    type.SelectedIndex = 1;
+                    uc.InitializeFromPackage(p2);
+                    Find<NumericUpDown>(uc, "seMinutes").Value = 50;
+                    Assert.Equal(("N05", "N50", "01/15/2025 10:50:00"), (p1.PackageSchedule, p2.PackageSchedule, next.Text));
+                    type.SelectedIndex = 0;
+                    uc.InitializeFromPackage(p3);
+                    Assert.Equal("C", p3.PackageSchedule);
+                    Assert.Equal("01/15/2025 10:00:00", p1.LastRunText);
+
+                    // A one-time key whose date or time cannot be read falls back to today at 18:00.
+                    foreach (var p in new[] { Load("Package4"), Load("Package5") })
+                    {
+                        uc.InitializeFromPackage(p);
+                        Assert.Equal($"O{DateTime.Today:yyyy-MM-dd}[18:00]", p.PackageSchedule);
+                        Assert.Equal(DateTime.Today, Find<DateTimePicker>(uc, "deOneTimeDate").Value.Date);
+                    }
                 }
-
-                type.SelectedIndex = 1;
-                Find<NumericUpDown>(uc, "seMinutes").Value = 20;
-                Expect("N20", "01/15/2025 10:20:00");
-                type.SelectedIndex = 2;
-                Find<NumericUpDown>(uc, "seHours").Value = 3;
-                Expect("H03", "01/15/2025 13:00:00");
-                type.SelectedIndex = 3;
-                Find<ComboBox>(uc, "cbxDailyType").SelectedIndex = 2;
-                Time(Get<Control>(uc, "_scheduleDaily"), 7, 30);
-                Expect("DE[07:30]", "01/18/2025 07:30:00");
-                type.SelectedIndex = 4;
-                var weekly = Get<UcSchWeekly>(uc, "_scheduleWeekly");
-                Find<ComboBox>(weekly, "cbxDayNo").SelectedIndex = 1;
-                Find<ComboBox>(weekly, "cbxDayName").SelectedIndex = 4;
-                Expect("W02fr[18:00]", "01/24/2025 18:00:00");
-                type.SelectedIndex = 5;
-                var monthly = Get<UcSchMonthly>(uc, "_scheduleMonthly");
-                Find<ComboBox>(monthly, "cbxDayOfMonth").SelectedIndex = 30;
-                Expect("MD31[18:00]", "01/31/2025 18:00:00");
-                Find<ComboBox>(monthly, "cbxMonthlyType").SelectedIndex = 1;
-                Find<ComboBox>(monthly, "cbxWeekOfMonth").SelectedIndex = 4;
-                Find<ComboBox>(monthly, "cbxDayName").SelectedIndex = 4;
-                Expect("MXnfr[18:00]", "01/31/2025 18:00:00");
-                type.SelectedIndex = 6;
-                Find<DateTimePicker>(uc, "deOneTimeDate").Value = new DateTime(2025, 3, 1);
-                Time(Get<Control>(uc, "_scheduleOneTime"), 6, 5);
-                Expect("O2025-03-01[06:05]", "03/01/2025 06:05:00");
-                type.SelectedIndex = 0;
-                Expect("C", "01/15/2025 10:00:00");
-
-                // The next package has the same schedule type: its editor must now write into it.
-                type.SelectedIndex = 1;
-                uc.InitializeFromPackage(p2);
-                Find<NumericUpDown>(uc, "seMinutes").Value = 50;
-                Assert.Equal(("N05", "N50", "01/15/2025 10:50:00"), (p1.PackageSchedule, p2.PackageSchedule, next.Text));
-                type.SelectedIndex = 0;
-                uc.InitializeFromPackage(p3);
-                Assert.Equal("C", p3.PackageSchedule);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 
@@ -152,6 +179,7 @@ namespace Tests
             File.WriteAllText(w.P("Sample Vendor, Inc/OpenDX/customAttributes.txt"), "legacyCode\n");
             File.WriteAllText(w.P("staff.csv"), "Emp;'Last;Name';Card\n1;Lee;100\n");
             File.WriteAllText(w.P("badges.xml"), "<badges><head/><badge><id>1</id><holder>Ann</holder></badge></badges>");
+            File.WriteAllText(w.P("broken.xml"), "<badges><badge>");
             var csv = new CsvPackage("Package1", null) { HasHeaderRow = true, FieldDelimeter = ';', TextDelimeter = '\'' };
             var ad = new AdPackage("Package2", null) { Fields = "cn" };
             var db = new DbPackage("Package3", null) { SqlQuery = "SELECT p.Id, [First Name], COUNT(*) AS Total FROM People p" };
@@ -193,6 +221,7 @@ namespace Tests
                 Answer(() => Call(uc, "btnDefineColumns_Click", null, EventArgs.Empty), ("FrmXmlColumns", f =>
                 {
                     LoadFile(f, "badges.xml");
+                    Answer(() => Find<Button>(f, "btnLoadFromFile").PerformClick(), ("DialogForm", PickFile(w.P("broken.xml"))), ("MessageBox", Click("OK")));
                     Find<Button>(f, "btnClose").PerformClick();
                 }));
                 Assert.Equal("id,holder", xml.Fields);
@@ -210,6 +239,7 @@ namespace Tests
                 Answer(() => Call(uc, "btnConfigureRows_Click", null, EventArgs.Empty),
                     ("FrmConfigureColumns", f =>
                     {
+                        Call(f, "barBtnMoveDown_ItemClick", null, null);
                         Call(f, "barBtnAutoFill_ItemClick", null, null);
                         Cell(f, "colDest", 1, "Keycard");
                         Find<CheckEdit>(f, "chkUnique").Checked = true;
@@ -231,18 +261,22 @@ namespace Tests
                         Find<Button>(f, "btnAddToRows").PerformClick();
                         Cell(f, "colDest", 3, "First Name");
                         Cell(f, "colParam", 3, "Temp");
+                        Call(f, "barBtnRowUp_ItemClick", null, null);
+                        Find<Button>(f, "btnAddToRows").PerformClick();
+                        ClickRow(f, 4);
+                        Call(f, "barBtnRemoveRow_ItemClick", null, null);
                         Find<Button>(f, "btnOk").PerformClick();
                     }));
             }
             Assert.Equal(new[] { "Row 3 (User Field) requires a parameter" }, errors);
-            Assert.Equal(new[] { "EmpNo>Employee ID::0", "Card>Keycard::9", "Dept>User Field:7:0", "{Constant}>First Name:Temp:0" },
+            Assert.Equal(new[] { "EmpNo>Employee ID::0", "Card>Keycard::9", "{Constant}>First Name:Temp:0", "Dept>User Field:7:0" },
                 csv.Rows.Select(r => $"{r.Source}>{r.Destination}:{r.Parameter}:{r.Options}"));
             ImportSettings.Instance.SavePackage(csv);
             ImportSettings.Instance.WriteToFile();
             var lines = File.ReadAllLines(IniPath);
             Assert.Contains("rows=4", lines);
             Assert.Equal(new[] { "Source2=Card", "Destination2=Keycard", "Parameter2=", "Options2=9" }, lines.SkipWhile(l => l != "Source2=Card").Take(4));
-            Assert.Equal(new[] { "Source4={Constant}", "Destination4=First Name", "Parameter4=Temp" }, lines.SkipWhile(l => l != "Source4={Constant}").Take(3));
+            Assert.Equal(new[] { "Source3={Constant}", "Destination3=First Name", "Parameter3=Temp" }, lines.SkipWhile(l => l != "Source3={Constant}").Take(3));
         }
 
         [Fact]
@@ -264,6 +298,8 @@ namespace Tests
                         ClickRow(f, 0);
                         ClickRow(f, 1, indicator: true);
                         Find<CheckEdit>(f, "chkIgnoreEmptySource").Checked = true;
+                        // A second row joins the selection, as a Ctrl+click adds it.
+                        Get<DataGridView>(f, "gridRows").Rows[0].Selected = true;
                         Find<Button>(f, "btnOk").PerformClick();
                     }));
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.DirectoryServices;
 using System.Linq;
 using System.Text;
@@ -39,11 +40,13 @@ namespace ImportConfig
         {
             try
             {
-                var de = new DirectoryEntry(_adPath, _adUser, _adPwd);
-                // The attribute list is comma-separated. Empty entries are dropped ("a,,b" gives a
-                // and b), and spaces are kept.
-                var props = _fields.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-                return ConvertADToSqlLite(de, adQuery, props);
+                using (var de = new DirectoryEntry(_adPath, _adUser, _adPwd))
+                {
+                    // The attribute list is comma-separated. Empty entries are dropped ("a,,b" gives a
+                    // and b), and spaces are kept.
+                    var props = _fields.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                    return ConvertADToSqlLite(de, adQuery, props);
+                }
             }
             catch (Exception x)
             {
@@ -67,7 +70,7 @@ namespace ImportConfig
                 ds.Filter = adQuery;
                 var src = ds.FindAll();
                 // The in-memory database exists only while this connection is open. It stays open
-                // because the returned reader reads from it.
+                // because the returned reader reads from it, and closes with that reader.
                 var db = new SQLiteConnection(@"Data Source=:MEMORY:");
                 db.Open();
                 var sb = new StringBuilder();
@@ -155,10 +158,11 @@ namespace ImportConfig
                     cmd.CommandText = sb.ToString();
                     cmd.ExecuteNonQuery();
                 }
+                src.Dispose();
 
                 cmd.Parameters.Clear();
                 cmd.CommandText = "SELECT * FROM [ADImport];";
-                returnValue = cmd.ExecuteReader();
+                returnValue = cmd.ExecuteReader(CommandBehavior.CloseConnection);
             }
             return returnValue;
         }

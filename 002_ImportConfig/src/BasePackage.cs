@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using IniParser.Model;
 
@@ -453,15 +454,15 @@ namespace ImportConfig
             }
         }
         /// <summary>
-        /// The text form is "MM/dd/yyyy HH:mm:ss". DateTime.MinValue means no date and maps to an
-        /// empty string in both directions.
+        /// The text form is "MM/dd/yyyy HH:mm:ss" whatever the culture. DateTime.MinValue means no
+        /// date and maps to an empty string in both directions.
         /// </summary>
         public string NextRunText
         {
             get
             {
                 if (NextRun == DateTime.MinValue) return string.Empty;
-                return NextRun.ToString("MM/dd/yyyy HH:mm:ss");
+                return NextRun.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
             }
             set
             {
@@ -471,9 +472,8 @@ namespace ImportConfig
                 }
                 else
                 {
-                    // DateTime.TryParse parses under the current culture, and text that does not
-                    // parse becomes MinValue.
-                    NextRun = !DateTime.TryParse(value, out DateTime dtDate) ? DateTime.MinValue : dtDate;
+                    // Text that does not parse becomes MinValue.
+                    NextRun = !DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dtDate) ? DateTime.MinValue : dtDate;
                 }
 
                 // Call the action to generate the triggers if we are not initializing
@@ -489,7 +489,7 @@ namespace ImportConfig
             get
             {
                 if (LastRun == DateTime.MinValue) return string.Empty;
-                return LastRun.ToString("MM/dd/yyyy HH:mm:ss");
+                return LastRun.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
             }
             // Unlike NextRunText, this setter calls no action.
             set
@@ -499,7 +499,7 @@ namespace ImportConfig
                     LastRun = DateTime.MinValue;
                     return;
                 }
-                if (!DateTime.TryParse(value, out DateTime dtDate))
+                if (!DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dtDate))
                 {
                     LastRun = DateTime.MinValue;
                     return;

@@ -237,12 +237,12 @@ namespace ImportConfig
 
         /// <summary>
         /// Adjusts the package SortOrder numbers to reflect any changed to the grids
-        /// Used when a row is removed.  Sequentually renumbers the rows with no gaps.
+        /// Used when a row is removed.  Sequentually renumbers the rows in their order with no gaps.
         /// </summary>
 		private void RefreshRowNumbers()
 		{
 			int num = 1;
-			foreach (PackageRow packageRow in this._rows)
+			foreach (PackageRow packageRow in this._rows.OrderBy(r => r.SortOrder))
 			{
 				packageRow.SortOrder = num++;
 			}
@@ -333,7 +333,8 @@ namespace ImportConfig
 		private void ChkOptionsChanged(object sender, EventArgs e)
 		{
 			DevExpress.XtraEditors.CheckEdit checkEdit = sender as DevExpress.XtraEditors.CheckEdit;
-			if (checkEdit != null)
+			// With several rows selected the boxes are cleared only for show: no row's options change.
+			if (checkEdit != null && this.gvRows.SelectedRowsCount <= 1)
 			{
 				PackageRow packageRow = this.gvRows.FocusedRowObject as PackageRow;
 				if (packageRow != null)
@@ -357,7 +358,7 @@ namespace ImportConfig
 			if (this.gvRows.SelectedRowsCount > 1)
 			{
 				// Options can be edited for only one row at a time, so all boxes are disabled when
-				// several rows are selected.
+				// several rows are selected. ChkOptionsChanged leaves the focused row's options alone then.
 				this.UpdateOptionStates(FieldOptions.None);
 				return;
 			}
@@ -459,7 +460,7 @@ namespace ImportConfig
 		private List<string> CheckPackageValidity()
 		{
 			List<string> list = new List<string>();
-            Dictionary<string, int> cardRecords = new Dictionary<string, int>();
+            Dictionary<string, int> cardRecords = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
 			// These destinations may appear at most once in the package. Matching is
 			// case-insensitive.
 			List<string> list2 = (from s in XmlSettings.Settings.Destinations()
@@ -477,9 +478,9 @@ namespace ImportConfig
 			bool flag4 = false;
 			bool flag5 = false;
 			bool flag6 = false;
-			// recordNo counts from 1 in _rows list order.
+			// recordNo counts from 1 in SortOrder order, as the Row column shows.
 			int recordNo = 1;
-			foreach (PackageRow row in this._rows)
+			foreach (PackageRow row in this._rows.OrderBy(r => r.SortOrder))
 			{
 				if (list2.Contains(row.Destination, StringComparer.OrdinalIgnoreCase))
 				{
@@ -656,8 +657,8 @@ namespace ImportConfig
 		{
 			this.gvRows.GridControl.Focus();
 			int focusedRowHandle = this.gvRows.FocusedRowHandle;
-			// The last data row cannot move down.
-			if (focusedRowHandle >= this.gvRows.DataRowCount - 1)
+			// The last data row cannot move down. A negative handle means no data row is focused.
+			if (focusedRowHandle < 0 || focusedRowHandle >= this.gvRows.DataRowCount - 1)
 			{
 				return;
 			}

@@ -673,7 +673,7 @@ namespace ImportConfig
                     foreach (TreeListNode item2 in tlSettings.Nodes)
                     {
                         var data = (TreeViewItem)tlSettings.GetRow(item2.Id);
-                        if (data != null && data.Id == 2)
+                        if (data != null && data.Id == 3)
                         {
                             node = item2;
                         }
@@ -844,9 +844,9 @@ namespace ImportConfig
                         }
 
 
-                        string strText = "Type:\t" + details.PackageTypeText + "\n\r" +
-                                         "Enabled:\t" + (details.Enabled ? "Yes" : "No") + "\n\r" +
-                                         "Last Run:\t" + details.LastRunText + "\n\r" +
+                        string strText = "Type:\t" + details.PackageTypeText + "\r\n" +
+                                         "Enabled:\t" + (details.Enabled ? "Yes" : "No") + "\r\n" +
+                                         "Last Run:\t" + details.LastRunText + "\r\n" +
                                          "Next Run:\t" + details.NextRunText;
 
 

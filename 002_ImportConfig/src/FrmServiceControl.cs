@@ -67,9 +67,11 @@ namespace ImportConfig
 
             lblServiceLocation.Text = GetServicePath("DNAImport");
 
-            _sc = new ServiceController("DNAImport");
+            // A service without its key is not installed: it gets no controller, and the timer only
+            // keeps the button disabled.
+            if (lblServiceLocation.Text != "") _sc = new ServiceController("DNAImport");
 
-            if (_sc != null) timer1.Enabled = true;
+            timer1.Enabled = true;
         }
 
         /// <summary>
@@ -85,7 +87,9 @@ namespace ImportConfig
                 switch (_srvAction)
                 {
                     case ServiceAction.Start :
-                        _sc.Start();
+                        // A paused service is already started, so it continues.
+                        if (_sc.Status == ServiceControllerStatus.Paused) _sc.Continue();
+                        else _sc.Start();
                         break;
                     case ServiceAction.Stop :
                         _sc.Stop();
@@ -119,6 +123,7 @@ namespace ImportConfig
         private void FrmServiceControl_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (timer1.Enabled) timer1.Stop();
+            _sc?.Close();
         }
     }
 }

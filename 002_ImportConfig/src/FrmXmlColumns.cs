@@ -55,11 +55,20 @@ namespace ImportConfig
         {
             if (xtraOpenFileDialog1.ShowDialog() != DialogResult.OK) return;
 
+            // A file that cannot be read as XML is reported and the list keeps its columns.
+            var doc = new XmlDocument();
+            try
+            {
+                doc.Load(xtraOpenFileDialog1.FileName);
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             lbxColumns.BeginUpdate();
             lbxColumns.Items.Clear();
-
-            var doc = new XmlDocument();
-            doc.Load(xtraOpenFileDialog1.FileName);
 
             var root = doc.DocumentElement;
 

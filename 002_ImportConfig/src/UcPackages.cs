@@ -592,9 +592,16 @@ namespace ImportConfig
                             IEnumerable<string> columns =
                                 xml.Fields.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
                                     .Select((string f) => f.Trim('\"'));
-                            frm.DataTable = Util.XmlToDataTable(xtraOpenFileDialog1.FileName, columns, xml.Filter);
-                            frm.ColumnAutoWidth = frm.DataTable.Columns.Count < 13;
-                            frm.ShowDialog();
+                            try
+                            {
+                                frm.DataTable = Util.XmlToDataTable(xtraOpenFileDialog1.FileName, columns, xml.Filter);
+                                frm.ColumnAutoWidth = frm.DataTable.Columns.Count < 13;
+                                frm.ShowDialog();
+                            }
+                            catch (Exception ex)
+                            {
+                                XtraMessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
                         }
                     }
                     break;

@@ -178,7 +178,12 @@ namespace ImportConfig
             if (!IsInitializing())
             {
                 // Switching type discards the previous choice and loads that type's default key.
+                // The controls are set without rebuilding the key from their half-set state, and
+                // the package then takes the key even when no other control changed with it.
+                BeginUpdate();
                 this.ScheduleKey = CreateDefaultScheduleKey(cbxMonthlyType.SelectedIndex);
+                EndUpdate();
+                _package.PackageSchedule = this.ScheduleKey;
             }
         }
 

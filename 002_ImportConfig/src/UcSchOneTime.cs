@@ -25,13 +25,14 @@ namespace ImportConfig
             get { return _scheduleKey; }
             set
             {
-                // When the null, length or prefix check fails, TryParse is never reached and the
-                // date editor shows today, matching the default key.
+                // When a check fails, or the date or the time does not parse, the key becomes the
+                // default and the date editor shows today, matching it.
                 DateTime dt = DateTime.Today;
                 if (string.IsNullOrEmpty(value) || value.Length != 18 || !value.StartsWith("O") ||
-                  !DateTime.TryParse(value.Substring(1, 10), out dt))
+                  !DateTime.TryParse(value.Substring(1, 10), out dt) || !DateTime.TryParse(value.Substring(12, 5), out _))
                 {
                     value = String.Format("O{0:yyyy-MM-dd}[18:00]", DateTime.Today);
+                    dt = DateTime.Today;
                 }
                 _scheduleKey = value;
                 // Setting the editors fires their change handlers. Outside BeginUpdate/EndUpdate,

@@ -22,21 +22,22 @@ namespace ImportConfig
         {
             string strUserName = string.Empty;
             string strPassword = string.Empty;
+            _Recordset RS = null;
             try
             {
                 // Single quotes are doubled so a machine name containing one stays inside the SQL
                 // string literal.
                 string stationName = Environment.MachineName.Replace("'", "''");
-                _Recordset RS = new NOBJ32Lib.TopLevelObject().FetchRSWithSQL($@"SELECT SettingName,ValueSetting1,StringSetting1 
+                RS = new NOBJ32Lib.TopLevelObject().FetchRSWithSQL($@"SELECT SettingName,ValueSetting1,StringSetting1 
                                                                 FROM DNASettings 
                                                                 WHERE SettingName LIKE 'SiteDriverSMTP%' AND StationName='{stationName}'");
                 while (!RS.EOF)
                 {
                     var settingName = RS.Fields["SettingName"].Value.ToString();
                     var stringValue = RS.Fields["StringSetting1"].Value.ToString();
-                    // A null ValueSetting1 throws here and ends the loop; properties already read
-                    // keep their values.
-                    var intValue = Convert.ToInt32(RS.Fields["ValueSetting1"].Value);
+                    // A null ValueSetting1, as string settings may have, counts as 0.
+                    var value = RS.Fields["ValueSetting1"].Value;
+                    var intValue = value == DBNull.Value ? 0 : Convert.ToInt32(value);
                     // Matching ignores case, unknown names are skipped, and a repeated setting
                     // name overwrites the earlier value.
                     switch (settingName.ToLower())
@@ -76,12 +77,15 @@ namespace ImportConfig
                     }
                     RS.MoveNext();
                 }
-                RS.Close();
             }
             catch (Exception ex)
             {
                 // After a failure, unread properties keep their defaults: null, zero or false.
                 Logging.Exception("Reading SMTP Settings", ex);
+            }
+            finally
+            {
+                RS?.Close();
             }
         }
 

@@ -55,6 +55,18 @@ namespace System.ServiceProcess
             SetState(ServiceControllerStatus.Stopped);
         }
 
+        public void Continue()
+        {
+            SetState(ServiceControllerStatus.Running);
+        }
+
+        /// <summary>
+        /// Holds no handle: nothing to free.
+        /// </summary>
+        public void Close()
+        {
+        }
+
         private void SetState(ServiceControllerStatus status)
         {
             using (var key = OpenKey(true))
