@@ -36,7 +36,7 @@ namespace ImportConfig
         /// Maps the one-letter Type code case-insensitively. Unknown codes give Unknown, and a null
         /// argument throws.
         /// </summary>
-        public static PackageType PackageNameToType(string packageType)
+        public static PackageType PackageCodeToType(string packageType)
         {
             var type = PackageType.Unknown;
 
@@ -50,7 +50,7 @@ namespace ImportConfig
             return type;
         }
         /// <summary>
-        /// This is the inverse of PackageNameToType. Unknown is written as "U", which reads back as
+        /// This is the inverse of PackageCodeToType. Unknown is written as "U", which reads back as
         /// Unknown.
         /// </summary>
         public static string PackageTypeToCode(PackageType pckType)

@@ -150,7 +150,7 @@ namespace ImportConfig
         /// </summary>
         public BasePackage GetUiPackage(string packageName)
         {
-            switch (BasePackage.PackageNameToType(GetPackageKeys(packageName)["Type"] ?? string.Empty))
+            switch (BasePackage.PackageCodeToType(GetPackageKeys(packageName)["Type"] ?? string.Empty))
             {
                 case PackageType.CsvFile: return new CsvPackage(packageName, null);
                 case PackageType.ActiveDirectory: return new AdPackage(packageName, null);
