@@ -267,7 +267,6 @@ namespace ImportConfig
                     // Call if we are not suppressing UI updates
                     if (_initCount == 0) _UpdateUIForModified(true);
                 }
-                if (_modified) Initializing();
             }
         }
         public bool SuppressModified
@@ -280,7 +279,6 @@ namespace ImportConfig
                     // Call if we are not suppressing UI updates
                     if (_initCount == 0) _UpdateUIForModified(false);
                 }
-                if (_modified) Initializing();
             }
         }
         public List<PackageRow> Rows
