@@ -98,32 +98,32 @@ namespace ImportConfig
                     // table created above.
                     sb = new StringBuilder("INSERT INTO [ADImport] (");
                     cmd.Parameters.Clear();
-                    var options = 0;
+                    var column = 0;
                     foreach (var s in properties)
                     {
                         // The pre-increment numbers parameters from 1. For three attributes the
                         // text is "INSERT INTO [ADImport] ([a],[b],[c]) VALUES(@p1,@p2,@p3);".
-                        if (options++ > 0) sb.Append(",");
+                        if (column++ > 0) sb.Append(",");
                         sb.Append("[" + s + "]");
                     }
                     sb.Append(") VALUES(");
-                    options = 0;
+                    column = 0;
                     foreach (var prop in properties)
                     {
-                        if (options++ > 0) sb.Append(",");
+                        if (column++ > 0) sb.Append(",");
 
                         var commaBetweenRangeValues = 0;
                         var value = new StringBuilder();
                         // Multi-valued attributes are joined with "|". An attribute the entry
                         // lacks gives an empty string.
-                        foreach (var par in result.Properties[prop])
+                        foreach (var attributeValue in result.Properties[prop])
                         {
                             if (commaBetweenRangeValues++ > 0) value.Append("|");
                             if (String.Compare(prop, "accountExpires", StringComparison.OrdinalIgnoreCase) == 0)
                             {
                                 // accountExpires holds a FILETIME. long.MaxValue is written as a
                                 // fixed far-future date, and any other value as local time.
-                                var fileTime = (long)par;
+                                var fileTime = (long)attributeValue;
                                 if (fileTime == long.MaxValue)
                                     value.Append("2099-12-31 00:00:00");
                                 else
@@ -133,24 +133,24 @@ namespace ImportConfig
                             {
                                 // objectGUID arrives as 16 bytes and is stored in the hyphenated
                                 // Guid text form.
-                                var strGuid = new Guid((byte[])par);
-                                value.Append(strGuid.ToString() ?? "");
+                                var guid = new Guid((byte[])attributeValue);
+                                value.Append(guid.ToString() ?? "");
                             }
                             else if (doubleQuotedAttributeNames.Contains(prop,StringComparer.OrdinalIgnoreCase))
                             {
                                 // Attributes named by Util.DoubleQuotedAdAttributes must hold
                                 // strings, or the cast throws.
-                                var data = (string)par;
+                                var data = (string)attributeValue;
                                 value.Append(data ?? "");
                             }
                             else if (String.Compare(prop, "memberOf", StringComparison.OrdinalIgnoreCase) == 0)
                             {
-                                value.Append(par.ToString());
+                                value.Append(attributeValue.ToString());
                             }
                             else
-                                value.Append(par.ToString() ?? "");
+                                value.Append(attributeValue.ToString() ?? "");
                         }
-                        var parameterName = "@p" + options;
+                        var parameterName = "@p" + column;
                         sb.Append(parameterName);
                         cmd.Parameters.AddWithValue(parameterName, value.ToString());
                     }
