@@ -5,7 +5,6 @@ using System.DirectoryServices;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Convert = System.Convert;
 using SQLiteCommand = System.Data.SQLite.SQLiteCommand;
 using SQLiteConnection = System.Data.SQLite.SQLiteConnection;
 using SQLiteDataReader = System.Data.SQLite.SQLiteDataReader;
@@ -101,7 +100,7 @@ namespace ImportConfig
                     var column = 0;
                     foreach (var s in properties)
                     {
-                        // The pre-increment numbers parameters from 1. For three attributes the
+                        // The increment numbers parameters from 1. For three attributes the
                         // text is "INSERT INTO [ADImport] ([a],[b],[c]) VALUES(@p1,@p2,@p3);".
                         if (column++ > 0) sb.Append(",");
                         sb.Append("[" + s + "]");
@@ -134,7 +133,7 @@ namespace ImportConfig
                                 // objectGUID arrives as 16 bytes and is stored in the hyphenated
                                 // Guid text form.
                                 var guid = new Guid((byte[])attributeValue);
-                                value.Append(guid.ToString() ?? "");
+                                value.Append(guid.ToString());
                             }
                             else if (doubleQuotedAttributeNames.Contains(prop,StringComparer.OrdinalIgnoreCase))
                             {
