@@ -47,8 +47,7 @@ namespace DevExpress.Utils.Menu
                     strip.Items.Add(new ToolStripSeparator());
                 }
 
-                var menuItem = item;
-                strip.Items.Add(new ToolStripMenuItem(item.Caption, item.Image, (s, e) => menuItem.RaiseClick()));
+                strip.Items.Add(new ToolStripMenuItem(item.Caption, item.Image, (s, e) => item.RaiseClick()));
             }
 
             strip.Closed += (s, e) => control.BeginInvoke((Action)strip.Dispose);
