@@ -513,7 +513,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!e.Cancel && _grid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn comboColumn)
             {
                 // The cell's own value stays a choice, so that opening the editor keeps it.
-                var items = ((RepositoryItemComboBox) GetColumn(e.ColumnIndex).ColumnEdit).Items.Cast<object>().ToList();
+                var items = ((RepositoryItemComboBox) GetColumn(e.ColumnIndex).ColumnEdit).Items.ToList();
                 var value = _grid[e.ColumnIndex, e.RowIndex].Value;
                 if (value != null && !items.Contains(value))
                 {
