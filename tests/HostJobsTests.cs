@@ -46,14 +46,14 @@ namespace Tests
                     Assert.True(Get<CheckEdit>(settings, "chkUseSsl").Checked);
                     Assert.True(Get<CheckEdit>(settings, "chkUseAuthentication").Checked);
                     var s = ImportSettings.Instance;
-                    Assert.Equal("mail.example.com", s.ReadGeneralSection<string>("EmailServer", ""));
-                    var stored = s.ReadGeneralSection<string>("EmailPassword", "");
+                    Assert.Equal("mail.example.com", s.ReadGeneralSection("EmailServer", ""));
+                    var stored = s.ReadGeneralSection("EmailPassword", "");
                     Assert.NotEqual("p@ss", stored);
                     Assert.Equal("p@ss", typeof(FrmMain).Assembly.GetType("ImportConfig.Util").GetMethod("DecryptUsingLb").Invoke(null, new object[] { stored }));
-                    Assert.True(s.ReadGeneralSection<bool>("EmailUseSSL", false));
+                    Assert.True(s.ReadGeneralSection("EmailUseSSL", false));
 
                     Get<CheckEdit>(settings, "chkLogToDb").Checked = true;
-                    Assert.True(s.ReadGeneralSection<bool>("LogToDB", false));
+                    Assert.True(s.ReadGeneralSection("LogToDB", false));
                     var sql = Query(db, "SELECT Sql FROM ExecutedSql").Rows.Cast<DataRow>().Select(r => (string)r[0]).Single();
                     Assert.Contains("CREATE TABLE [dbo].[DNAImport_Change]", sql);
                 }
