@@ -46,7 +46,7 @@ namespace Tests
             foreach (var path in new[] { System.IO.Path.GetDirectoryName(file), file })
             {
                 name.Text = path;
-                ((Button)f.AcceptButton).PerformClick();
+                f.AcceptButton.PerformClick();
             }
         };
 
