@@ -167,11 +167,11 @@ namespace RelocateFiles
 
         public static int ProcessEmbeddedScripts()
         {
-            var data = new FileIniDataParser();
-            data.Parser.Configuration.CommentString = ";";
-            data.Parser.Configuration.CaseInsensitive = true;
-            data.Parser.Configuration.SkipInvalidLines = true;
-            data.Parser.Configuration.AllowDuplicateKeys = true;
+            var parser = new FileIniDataParser();
+            parser.Parser.Configuration.CommentString = ";";
+            parser.Parser.Configuration.CaseInsensitive = true;
+            parser.Parser.Configuration.SkipInvalidLines = true;
+            parser.Parser.Configuration.AllowDuplicateKeys = true;
 
             var settingFile = Path.Combine(OpenDxCommonPath(), "ImportSettings.ini");
             // The settings are read from the copied file in the common path, so this must run
@@ -185,7 +185,7 @@ namespace RelocateFiles
                 WriteLogData($"Checking Settings for Script changes...{Environment.NewLine}");
 
                 bool needUpdate = false;
-                IniData iniData = data.ReadFile(settingFile);
+                IniData iniData = parser.ReadFile(settingFile);
                 if (iniData.Sections.ContainsSection("Scripts"))
                 {
                     // Convert.ToInt32 returns 0 for a missing key (null), but throws on
@@ -237,7 +237,7 @@ namespace RelocateFiles
                         WriteLogData($"Updating Settings file with new script locations.{Environment.NewLine}");
                         // The file is saved as ASCII, so any non-ASCII characters in the settings
                         // are written as '?'.
-                        data.WriteFile(settingFile, iniData, Encoding.ASCII);
+                        parser.WriteFile(settingFile, iniData, Encoding.ASCII);
                     }
                 }
             }
