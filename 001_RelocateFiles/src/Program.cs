@@ -253,10 +253,10 @@ namespace RelocateFiles
         {
             int copied = 0;
             WriteLogData($"Processing: {srcFile}...");
-            var searchPath = Path.GetFileName(srcFile);
+            var searchPattern = Path.GetFileName(srcFile);
             // The file-name part of srcFile is used as the search pattern, so "*.log" matches
             // every log and a plain name matches just that file.
-            foreach (var file in Directory.GetFiles(Path.GetDirectoryName(srcFile), searchPath))
+            foreach (var file in Directory.GetFiles(Path.GetDirectoryName(srcFile), searchPattern))
             {
                 try
                 {
