@@ -12,12 +12,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.ViewInfo;
 
-using ImportConfig.PackageUI;
-
-using AdPackage = ImportConfig.AdPackage;
-using CsvPackage = ImportConfig.CsvPackage;
-using DbPackage = ImportConfig.DbPackage;
-using XmlPackage = ImportConfig.XmlPackage;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList.Nodes;
 
