@@ -479,15 +479,15 @@ namespace ImportConfig
                                     break;
 
                                 case 3:
-                                    Image image = svgImageCollection1.GetImage(13);
-                                    var menuAddScript = new DevExpress.Utils.Menu.DXMenuItem("Add Script", AddScriptClick, image);
+                                    Image addScriptImage = svgImageCollection1.GetImage(13);
+                                    var menuAddScript = new DevExpress.Utils.Menu.DXMenuItem("Add Script", AddScriptClick, addScriptImage);
                                     e.Menu.Items.Insert(0, menuAddScript);
                                     e.Menu.Items[0].BeginGroup = true;
                                     break;
 
                                 case 2:
-                                    Image image2 = svgImageCollection1.GetImage(9);
-                                    var menuAddPackage = new DevExpress.Utils.Menu.DXMenuItem("Add Package", AddPackageClick, image2);
+                                    Image addPackageImage = svgImageCollection1.GetImage(9);
+                                    var menuAddPackage = new DevExpress.Utils.Menu.DXMenuItem("Add Package", AddPackageClick, addPackageImage);
                                     menuAddPackage.Tag = item.Details;
                                     e.Menu.Items.Insert(0, menuAddPackage);
                                     e.Menu.Items[0].BeginGroup = true;
@@ -497,28 +497,28 @@ namespace ImportConfig
                             break;
 
                         case 3:
-                            Image image3 = svgImageCollection1.GetImage(14);
-                            var menuItem3 = new DevExpress.Utils.Menu.DXMenuItem("Remove Script", RemoveScriptClick, image3);
-                            menuItem3.Tag = item.Details;
-                            e.Menu.Items.Insert(0, menuItem3);
+                            Image removeScriptImage = svgImageCollection1.GetImage(14);
+                            var menuRemoveScript = new DevExpress.Utils.Menu.DXMenuItem("Remove Script", RemoveScriptClick, removeScriptImage);
+                            menuRemoveScript.Tag = item.Details;
+                            e.Menu.Items.Insert(0, menuRemoveScript);
                             e.Menu.Items[1].BeginGroup = true;
                             break;
 
                         case 2:
-                            Image image4 = svgImageCollection1.GetImage(11);
-                            var menuItem4 = new DevExpress.Utils.Menu.DXMenuItem("Remove Package", RemovePackageClick, image4);
-                            menuItem4.Tag = item.Details;
-                            e.Menu.Items.Insert(0, menuItem4);
+                            Image removePackageImage = svgImageCollection1.GetImage(11);
+                            var menuRemovePackage = new DevExpress.Utils.Menu.DXMenuItem("Remove Package", RemovePackageClick, removePackageImage);
+                            menuRemovePackage.Tag = item.Details;
+                            e.Menu.Items.Insert(0, menuRemovePackage);
                             // After Remove is inserted at 0, Items[1] is the first default entry,
                             // so the separator goes above it. Copy is then inserted at 1, which
                             // moves that entry to index 2 and keeps the separator between Copy and
                             // the default entries.
                             e.Menu.Items[1].BeginGroup = true;
 
-                            Image image5 = svgImageCollection1.GetImage(15);
-                            var menuItem5 = new DevExpress.Utils.Menu.DXMenuItem("Copy Package", CopyPackageClick, image5);
-                            menuItem4.Tag = item.Details;
-                            e.Menu.Items.Insert(1, menuItem5);
+                            Image copyPackageImage = svgImageCollection1.GetImage(15);
+                            var menuCopyPackage = new DevExpress.Utils.Menu.DXMenuItem("Copy Package", CopyPackageClick, copyPackageImage);
+                            menuRemovePackage.Tag = item.Details;
+                            e.Menu.Items.Insert(1, menuCopyPackage);
 
                             break;
                     }
