@@ -597,7 +597,7 @@ namespace ImportConfig
                 {
                     package.Name = frm.PackageName;
 
-                    var item2 = new TreeViewItem
+                    var newItem = new TreeViewItem
                     {
                         Id = id,
                         ParentId = 2,
@@ -611,7 +611,7 @@ namespace ImportConfig
                     package.PackageName = $"Package{nextPackageNum}";
 
                     _settings.SavePackage(package);
-                    _treeItems.Add(item2);
+                    _treeItems.Add(newItem);
                     _treeItems.Sort(CompareTreeViewItems);
 
                     RefreshTree(true);
@@ -664,12 +664,12 @@ namespace ImportConfig
 
                     TreeListNode node = null;
 
-                    foreach (TreeListNode item2 in tlSettings.Nodes)
+                    foreach (TreeListNode rootNode in tlSettings.Nodes)
                     {
-                        var data = (TreeViewItem)tlSettings.GetRow(item2.Id);
+                        var data = (TreeViewItem)tlSettings.GetRow(rootNode.Id);
                         if (data != null && data.Id == 3)
                         {
-                            node = item2;
+                            node = rootNode;
                         }
                     }
 
@@ -963,9 +963,9 @@ namespace ImportConfig
 
             foreach (Control ctrl in pnlSettings.Controls)
             {
-                if (ctrl is XtraUserControl ctrl2 && ctrl2.Visible)
+                if (ctrl is XtraUserControl editor && editor.Visible)
                 {
-                    result = ctrl2;
+                    result = editor;
                     break;
                 }
             }
