@@ -936,11 +936,10 @@ namespace ImportConfig
         private void tlSettings_CustomDrawNodeCell(object sender,
             DevExpress.XtraTreeList.CustomDrawNodeCellEventArgs e)
         {
-            var item = sender as DevExpress.XtraTreeList.TreeList;
+            var tree = sender as DevExpress.XtraTreeList.TreeList;
 
-            if (item != null)
+            if (tree != null)
             {
-                DevExpress.XtraTreeList.TreeList tree = item;
                 if (!tree.ContainsFocus && e.Node == tree.FocusedNode && e.Column == tree.FocusedColumn)
                 {
                     e.Cache.Paint.DrawFocusRectangle(e.Graphics
