@@ -200,10 +200,10 @@ namespace ImportConfig
                         // As above, the stored LastUSN is loaded without marking the package
                         // modified. Convert.ToInt64 throws FormatException for non-numeric text
                         // and OverflowException beyond the long range.
-                        var m = package.Modified;
+                        var lModified = package.Modified;
                         package.BeginInitializing();
                         (package as AdPackage).LastUsn = Convert.ToInt64(item["LastUSN"]);
-                        package.Modified = m;
+                        package.Modified = lModified;
                         package.EndInitializing();
                     }
                     // This runs after LastUsn is loaded so the editor shows the stored value
