@@ -300,7 +300,7 @@ namespace ImportConfig
                     {
                         // Surrounding double quotes are trimmed from the stored XML field names
                         // before they reach the dialog.
-                        var frm = new FrmXmlColumns(xml.Filter, xml.Fields.Split(',').Select((string f) => f.Trim('\"')));
+                        var frm = new FrmXmlColumns(xml.Filter, xml.Fields.Split(',').Select(f => f.Trim('\"')));
                         if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
                             xml.Fields = string.Join(",", frm.Columns);
@@ -591,7 +591,7 @@ namespace ImportConfig
                             // columns. For example, "\"Id\",,\"Name\"" becomes Id, Name.
                             IEnumerable<string> columns =
                                 xml.Fields.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
-                                    .Select((string f) => f.Trim('\"'));
+                                    .Select(f => f.Trim('\"'));
                             try
                             {
                                 frm.DataTable = Util.XmlToDataTable(xtraOpenFileDialog1.FileName, columns, xml.Filter);
@@ -641,7 +641,7 @@ namespace ImportConfig
                 // example, "b", "A", "c" becomes A, b, c. Sort works in place, so the dialog's own
                 // Map list is reordered too.
                 _basePackage.Almappings.Clear();
-                frm.Map.Sort((AccessLevelMap x, AccessLevelMap y) => string.Compare(x.FromName, y.FromName, StringComparison.OrdinalIgnoreCase));
+                frm.Map.Sort((x, y) => string.Compare(x.FromName, y.FromName, StringComparison.OrdinalIgnoreCase));
                 _basePackage.Almappings.AddRange(frm.Map);
                 // we explicitly suppress the modified event here, since the subrows of the packages are always copied to 
                 // save, we need to know the editing is done through the UI
