@@ -259,7 +259,7 @@ namespace ImportConfig
                     if (csv != null)
                     {
                         // A null Fields value opens the CSV dialog with no columns.
-                        string[] columns = csv.Fields == null ? new string[] {} : csv.Fields?.Split(',');
+                        string[] columns = csv.Fields == null ? new string[] {} : csv.Fields.Split(',');
                         var frm = new FrmCsvColumns(csv.HasHeaderRow, csv.FieldDelimeter, csv.TextDelimeter, columns);
                         if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
@@ -390,7 +390,7 @@ namespace ImportConfig
             // RemoveEmptyEntries means a Fields value of "" or ",," counts as no columns. For
             // example, ",," splits to 0 entries and shows the message.
             if (_basePackage.Fields == null ||
-                _basePackage.Fields?.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Length == 0)
+                _basePackage.Fields.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Length == 0)
             {
                 XtraMessageBox.Show("There are no columns defined for this package.  Use the 'Define Columns' option first.",
                                          "Preview", MessageBoxButtons.OK, MessageBoxIcon.Error);
