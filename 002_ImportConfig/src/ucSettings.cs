@@ -50,8 +50,8 @@ namespace ImportConfig
             txtUserName.Text = ImportSettings.Instance.ReadGeneralSection<string>("EmailUserName", "");
             // The password is stored encrypted. It must round-trip with EncryptUsingLb in
             // SettingsValuesChanged.
-            var hash = ImportSettings.Instance.ReadGeneralSection<string>("EmailPassword", "");
-            txtPassword.Text = Util.DecryptUsingLb(hash);
+            var encryptedPassword = ImportSettings.Instance.ReadGeneralSection<string>("EmailPassword", "");
+            txtPassword.Text = Util.DecryptUsingLb(encryptedPassword);
             txtEmailAddress.Text = ImportSettings.Instance.ReadGeneralSection<string>("EmailAddress", "");
             txtReturnAddress.Text = ImportSettings.Instance.ReadGeneralSection<string>("EmailReturnAddr", "");
             chkSendDailyDeactivationList.Checked = ImportSettings.Instance.ReadGeneralSection<bool>("EmailSendDeactList", false);
