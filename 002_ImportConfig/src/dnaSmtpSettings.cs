@@ -106,15 +106,15 @@ namespace ImportConfig
                 sb.Append("<Xml>");
                 sb.Append(Encoding.ASCII.GetString(Convert.FromBase64String(dbAuth)));
                 sb.Append("</Xml>");
-                XmlDocument x = new XmlDocument();
-                x.LoadXml(sb.ToString());
+                XmlDocument doc = new XmlDocument();
+                doc.LoadXml(sb.ToString());
                 // The // path returns the first matching element at any depth.
-                XmlNode tag = x.SelectSingleNode("//USERNAME");
+                XmlNode tag = doc.SelectSingleNode("//USERNAME");
                 if (tag != null)
                 {
                     userName = tag.InnerText;
                 }
-                tag = x.SelectSingleNode("//PASSWORD");
+                tag = doc.SelectSingleNode("//PASSWORD");
                 if (tag != null)
                 {
                     passWord = tag.InnerText;
