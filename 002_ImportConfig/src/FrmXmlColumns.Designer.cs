@@ -94,8 +94,8 @@ namespace ImportConfig
             Name = "FrmXmlColumns";
             StartPosition = FormStartPosition.CenterParent;
             Text = "Xml File Column Definition";
-            Load += FrmCsvColumns_Load;
-            KeyPress += FrmCsvColumns_KeyPress;
+            Load += FrmXmlColumns_Load;
+            KeyPress += FrmXmlColumns_KeyPress;
             ((System.ComponentModel.ISupportInitialize)lbxColumns).EndInit();
             ResumeLayout(false);
             PerformLayout();

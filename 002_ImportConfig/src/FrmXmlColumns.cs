@@ -94,7 +94,7 @@ namespace ImportConfig
             lbxColumns.EndUpdate();
         }
 
-        private void FrmCsvColumns_KeyPress(object sender, KeyPressEventArgs e)
+        private void FrmXmlColumns_KeyPress(object sender, KeyPressEventArgs e)
         {
             // 27 is Escape, which closes as Cancel.
             if (e.KeyChar != 27) return;
@@ -103,7 +103,7 @@ namespace ImportConfig
             Close();
         }
 
-        private void FrmCsvColumns_Load(object sender, EventArgs e)
+        private void FrmXmlColumns_Load(object sender, EventArgs e)
         {
             lbxColumns.BeginUpdate();
             lbxColumns.Items.Clear();
