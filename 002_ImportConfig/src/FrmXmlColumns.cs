@@ -81,9 +81,9 @@ namespace ImportConfig
                         if (string.CompareOrdinal(node.Name, _filter) != 0) continue;
                     }
 
-                    foreach (XmlNode book in node.ChildNodes)
+                    foreach (XmlNode column in node.ChildNodes)
                     {
-                        lbxColumns.Items.Add(book.Name);
+                        lbxColumns.Items.Add(column.Name);
                     }
 
                     break;
