@@ -50,8 +50,8 @@ namespace ImportConfig
 
         private void FrmCsvColumns_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 27 is Escape, which closes as Cancel.
-            if (e.KeyChar != 27) return;
+            // Escape closes as Cancel.
+            if (e.KeyChar != (char)Keys.Escape) return;
             DialogResult = DialogResult.Cancel;
             e.Handled = true;
             Close();

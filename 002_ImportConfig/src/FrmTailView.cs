@@ -86,8 +86,8 @@ namespace ImportConfig
 
         private void FrmTailView_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 27 is Escape. KeyPreview lets the form see it first.
-            if (e.KeyChar != 27) return;
+            // KeyPreview lets the form see Escape first.
+            if (e.KeyChar != (char)Keys.Escape) return;
             DialogResult = DialogResult.Cancel;
             e.Handled = true;
             Close();
@@ -95,8 +95,8 @@ namespace ImportConfig
 
         private void txtFilter_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 13 is Enter, which applies the filter.
-            if (e.KeyChar == 13) btnApplyFilter.PerformClick();
+            // Enter applies the filter.
+            if (e.KeyChar == (char)Keys.Enter) btnApplyFilter.PerformClick();
         }
 
         private void gvLog_RowCountChanged(object sender, EventArgs e)

@@ -96,8 +96,8 @@ namespace ImportConfig
 
         private void FrmXmlColumns_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 27 is Escape, which closes as Cancel.
-            if (e.KeyChar != 27) return;
+            // Escape closes as Cancel.
+            if (e.KeyChar != (char)Keys.Escape) return;
             DialogResult = DialogResult.Cancel;
             e.Handled = true;
             Close();
