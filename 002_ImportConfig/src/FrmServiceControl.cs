@@ -111,11 +111,11 @@ namespace ImportConfig
         private string GetServicePath(string serviceName)
         {
             var keyLocation = @"SYSTEM\CurrentControlSet\Services\" + serviceName;
-            var sk1 = Registry.LocalMachine.OpenSubKey(keyLocation);
-            if (sk1 == null) return "";
+            var serviceKey = Registry.LocalMachine.OpenSubKey(keyLocation);
+            if (serviceKey == null) return "";
 
-            var servicePath = sk1.GetValue("ImagePath").ToString();
-            sk1.Close();
+            var servicePath = serviceKey.GetValue("ImagePath").ToString();
+            serviceKey.Close();
 
             return Environment.ExpandEnvironmentVariables(servicePath).Replace("\"", "");
         }
