@@ -133,7 +133,7 @@ namespace ImportConfig
         private void ConfigureUiElements()
         {
             char[] exCode = { 'D', 'X' };
-            cbxMonthlyType.SelectedIndex = Array.IndexOf<char>(exCode, ScheduleKey[1]);
+            cbxMonthlyType.SelectedIndex = Array.IndexOf(exCode, ScheduleKey[1]);
             // The time starts after "MDdd[" at index 5.
             int tix = 5;
             if (_scheduleKey.StartsWith("MX"))
@@ -145,7 +145,7 @@ namespace ImportConfig
                 if (!int.TryParse(_scheduleKey.Substring(2, 1), out si)) si = 5;
                 cbxWeekOfMonth.SelectedIndex = si - 1;
                 string[] sa = new string[] { "mo", "tu", "we", "th", "fr", "sa", "su" };
-                int dayIdx = Array.IndexOf<string>(sa, ScheduleKey.Substring(3, 2));
+                int dayIdx = Array.IndexOf(sa, ScheduleKey.Substring(3, 2));
                 if (dayIdx == -1) dayIdx = 0;
                 cbxDayName.SelectedIndex = dayIdx;
             }
