@@ -95,9 +95,9 @@ namespace ImportConfig
                     dy = "n"; // n - Last 
                 }
                 // With no day selected, the key uses Monday.
-                int sx = cbxDayName.SelectedIndex < 0 ? 0 : cbxDayName.SelectedIndex;
+                int dayIndex = cbxDayName.SelectedIndex < 0 ? 0 : cbxDayName.SelectedIndex;
                 string[] cDayCodes = new string[] { "mo", "tu", "we", "th", "fr", "sa", "su" };
-                dn = cDayCodes[sx];
+                dn = cDayCodes[dayIndex];
             }
             // The type index picks D or X. For example, week index 1 with Friday gives "MX2fr["
             // plus the HH:mm text and "]".
@@ -139,13 +139,13 @@ namespace ImportConfig
             if (_scheduleKey.StartsWith("MX"))
             {
                 tix += 1; // time part starts one position later
-                int si;
+                int weekNo;
                 // A non-digit week such as n fails the parse and maps to 5, which selects the
                 // "Last" entry at index 4.
-                if (!int.TryParse(_scheduleKey.Substring(2, 1), out si)) si = 5;
-                cbxWeekOfMonth.SelectedIndex = si - 1;
-                string[] sa = new string[] { "mo", "tu", "we", "th", "fr", "sa", "su" };
-                int dayIdx = Array.IndexOf(sa, ScheduleKey.Substring(3, 2));
+                if (!int.TryParse(_scheduleKey.Substring(2, 1), out weekNo)) weekNo = 5;
+                cbxWeekOfMonth.SelectedIndex = weekNo - 1;
+                string[] dayCodes = new string[] { "mo", "tu", "we", "th", "fr", "sa", "su" };
+                int dayIdx = Array.IndexOf(dayCodes, ScheduleKey.Substring(3, 2));
                 if (dayIdx == -1) dayIdx = 0;
                 cbxDayName.SelectedIndex = dayIdx;
             }
@@ -159,8 +159,8 @@ namespace ImportConfig
 
         private void cbxDayOfMonth_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string di = cbxDayOfMonth.Text;
-            lblDayOfTheMonth.Text = di + " day of the month";
+            string dayOfMonth = cbxDayOfMonth.Text;
+            lblDayOfTheMonth.Text = dayOfMonth + " day of the month";
             // Writing back needs SetPackageReference first, because _package is dereferenced here.
             if (!this.IsInitializing())
             {
