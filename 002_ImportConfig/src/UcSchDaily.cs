@@ -46,8 +46,8 @@ namespace ImportConfig
 
                 // Populate the UI controls
                 cbxDailyType.SelectedIndex = Array.IndexOf(_dayTypes, value[1]);
-                string t = value.Substring(3, 5);   // Time to run at (HH:mm format)
-                teTimeToRun.Time = DateTime.Parse(t);
+                string timeText = value.Substring(3, 5);   // Time to run at (HH:mm format)
+                teTimeToRun.Time = DateTime.Parse(timeText);
             }
         }
 

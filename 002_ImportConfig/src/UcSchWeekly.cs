@@ -45,8 +45,8 @@ namespace ImportConfig
 
                 // Pupulate the UI controls
                 cbxDayNo.SelectedIndex = dayNo - 1;
-                string t = value.Substring(6, 5);
-                teTimeToRun.Time = DateTime.Parse(t);
+                string timeText = value.Substring(6, 5);
+                teTimeToRun.Time = DateTime.Parse(timeText);
                 // This list must match the one in CreateScheduleString and the Monday-to-Sunday
                 // order of cbxDayName.
                 int daySel = Array.IndexOf(new[] { "mo", "tu", "we", "th", "fr", "sa", "su" }, value.Substring(3, 2));
