@@ -70,20 +70,20 @@ namespace ImportConfig
 
         public void CreateScheduleString()
         {
-            string[] dayTypes = new[] { "mo", "tu", "we", "th", "fr", "sa", "su" };
+            string[] dayCodes = new[] { "mo", "tu", "we", "th", "fr", "sa", "su" };
             int dayNoSel = cbxDayNo.SelectedIndex;
             if (dayNoSel < 0)
             {
                 dayNoSel = 0;
             }
-            int dayType = cbxDayName.SelectedIndex;
-            if (dayType < 0)
+            int daySel = cbxDayName.SelectedIndex;
+            if (daySel < 0)
             {
-                dayType = 0;
+                daySel = 0;
             }
             // The interval is stored as index plus one, so the setter's dayNo - 1 restores the
             // same item.
-            _scheduleKey = string.Format("W{0:D2}{1}[{2}]", dayNoSel + 1, dayTypes[dayType], teTimeToRun.Text);
+            _scheduleKey = string.Format("W{0:D2}{1}[{2}]", dayNoSel + 1, dayCodes[daySel], teTimeToRun.Text);
         }
 
 
