@@ -62,19 +62,19 @@ namespace ImportConfig
 			}
 			// Each comma-separated package field becomes a source with FromData set. Auto Fill
 			// only offers these.
-			foreach (string item2 in this._package.Fields.Split(new char[]
+			foreach (string fieldName in this._package.Fields.Split(new char[]
 			{
 				','
 			}))
 			{
 				this.lbxSources.Items.Add(new SourceFieldItem
 				{
-					Name = item2,
+					Name = fieldName,
 					AllowMultipleUse = true,
 					RequireParameter = false,
 					FromData = true
 				});
-				(this.colSrc.ColumnEdit as RepositoryItemComboBox)?.Items.Add(item2);
+				(this.colSrc.ColumnEdit as RepositoryItemComboBox)?.Items.Add(fieldName);
 			}
 			this.lbxSources.EndUpdate();
 			this.gridRows.BeginUpdate();
@@ -94,16 +94,15 @@ namespace ImportConfig
 
 		private void gvRows_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
 		{
-			object row = this.gvRows.GetRow(e.FocusedRowHandle);
-			PackageRow packageRow = row as PackageRow;
+			PackageRow packageRow = this.gvRows.GetRow(e.FocusedRowHandle) as PackageRow;
 			if (packageRow != null)
 			{
 				FieldOptions fieldOptions = (FieldOptions)packageRow.Options;
 				DestinationItem destinationItem = XmlSettings.Settings.Destinations().FirstOrDefault((DestinationItem s) => s.Name == packageRow.Destination);
-				string text = string.Empty;
+				string destinationName = string.Empty;
 				if (destinationItem != null)
 				{
-					text = destinationItem.Name;
+					destinationName = destinationItem.Name;
 					// Call this before UpdateOptionValues. It unchecks every box the destination
 					// does not allow, so those bits are cleared before the row's own values are
 					// applied.
@@ -117,14 +116,14 @@ namespace ImportConfig
 				}
 				// The cleaned options are only displayed here. An unknown destination is cleaned
 				// with an empty name.
-				fieldOptions = (FieldOptions)ImportSettings.CleanFieldOptions(text, (int)fieldOptions);
+				fieldOptions = (FieldOptions)ImportSettings.CleanFieldOptions(destinationName, (int)fieldOptions);
 				// Setting Checked raises CheckStateChanged, which ChkOptionsChanged writes back
 				// into the focused row's Options. Showing the cleaned values therefore also stores
 				// any bits whose box changed state.
 				this.UpdateOptionValues(fieldOptions);
-				bool flag = this.RowRequriesParameter();
-				this.lblRequiresParameter.Text = (flag ? "Yes" : "No");
-				this.lblRequiresParameter.Font = new Font(this.lblRequiresParameter.Font, flag ? FontStyle.Bold : FontStyle.Regular);
+				bool requiresParameter = this.RowRequriesParameter();
+				this.lblRequiresParameter.Text = (requiresParameter ? "Yes" : "No");
+				this.lblRequiresParameter.Font = new Font(this.lblRequiresParameter.Font, requiresParameter ? FontStyle.Bold : FontStyle.Regular);
 			}
 		}
 
@@ -132,11 +131,11 @@ namespace ImportConfig
 		{
 			if (e.Column == this.colDest)
 			{
-				string text = string.Empty;
+				string destinationName = string.Empty;
 				DestinationItem destinationItem = XmlSettings.Settings.Destinations().FirstOrDefault((DestinationItem s) => s.Name == (string)e.Value);
 				if (destinationItem != null)
 				{
-					text = destinationItem.Name;
+					destinationName = destinationItem.Name;
 					this.UpdateOptionStates(destinationItem.Options);
                     this.lblInfo.Text = destinationItem.Description;
                     // Clears any parameter once neither the row's source nor its destination needs
@@ -147,7 +146,7 @@ namespace ImportConfig
 				// The cleaned options are written back to the row, so bits the new destination
 				// does not allow are dropped. An unknown destination is cleaned with an empty
 				// name.
-				packageRow.Options = ImportSettings.CleanFieldOptions(text, packageRow.Options);
+				packageRow.Options = ImportSettings.CleanFieldOptions(destinationName, packageRow.Options);
 				this.UpdateOptionValues((FieldOptions)packageRow.Options);
 			}
 		}
@@ -429,12 +428,12 @@ namespace ImportConfig
 		{
 			// A row needs a parameter if either side needs one. The destination is only looked up
 			// when the source does not need one.
-			bool flag = this.SourceRequiresParameter(pckRow.Source);
-			if (!flag)
+			bool requiresParameter = this.SourceRequiresParameter(pckRow.Source);
+			if (!requiresParameter)
 			{
-				flag = this.DestinationRequiresParameter(pckRow.Destination);
+				requiresParameter = this.DestinationRequiresParameter(pckRow.Destination);
 			}
-			return flag;
+			return requiresParameter;
 		}
 
         /// <summary>
