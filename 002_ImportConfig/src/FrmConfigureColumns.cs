@@ -250,10 +250,10 @@ namespace ImportConfig
 
 		private void btnOk_Click(object sender, EventArgs e)
 		{
-			List<string> list = this.CheckPackageValidity();
-			if (list.Any<string>())
+			List<string> errors = this.CheckPackageValidity();
+			if (errors.Any<string>())
 			{
-				new FrmColumnErrors(list).ShowDialog();
+				new FrmColumnErrors(errors).ShowDialog();
 				// btnOk has DialogResult.OK, so resetting it here keeps the dialog open after the
 				// errors are shown.
 				base.DialogResult = DialogResult.None;
@@ -458,116 +458,116 @@ namespace ImportConfig
         /// <returns></returns>
 		private List<string> CheckPackageValidity()
 		{
-			List<string> list = new List<string>();
-            Dictionary<string, int> cardRecords = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+			List<string> errors = new List<string>();
+            Dictionary<string, int> singleUseCounts = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
 			// These destinations may appear at most once in the package. Matching is
 			// case-insensitive.
-			List<string> list2 = (from s in XmlSettings.Settings.Destinations()
+			List<string> singleUseDestinations = (from s in XmlSettings.Settings.Destinations()
 			where !s.AllowMultipleUse
 			select s.Name).ToList<string>();
 			// Key destinations are those allowing the Unique option, plus {Find Card}.
-			List<string> list3 = (from d in XmlSettings.Settings.Destinations()
+			List<string> keyDestinations = (from d in XmlSettings.Settings.Destinations()
 			where d.Options.HasFlag(FieldOptions.Unique) || d.Name.ToLower() == "{find card}"
 			select d.Name).ToList<string>();
-			int num = 0;
-			int num2 = 0;
-			bool flag = false;
-			bool flag2 = false;
-			bool flag3 = false;
-			bool flag4 = false;
-			bool flag5 = false;
-			bool flag6 = false;
+			int keyRows = 0;
+			int uniqueRows = 0;
+			bool hasAdTrackUsn = false;
+			bool hasCorpCard = false;
+			bool hasFindCard = false;
+			bool hasCopyCard = false;
+			bool hasKeycard = false;
+			bool hasExclusiveActivate = false;
 			// recordNo counts from 1 in SortOrder order, as the Row column shows.
 			int recordNo = 1;
 			foreach (PackageRow row in this._rows.OrderBy(r => r.SortOrder))
 			{
-				if (list2.Contains(row.Destination, StringComparer.OrdinalIgnoreCase))
+				if (singleUseDestinations.Contains(row.Destination, StringComparer.OrdinalIgnoreCase))
 				{
-					if (!cardRecords.ContainsKey(row.Destination))
+					if (!singleUseCounts.ContainsKey(row.Destination))
                     {
-                        cardRecords[row.Destination] = 0;
+                        singleUseCounts[row.Destination] = 0;
                     }
-                    cardRecords[row.Destination]++;
+                    singleUseCounts[row.Destination]++;
                 }
-                if (list3.Contains(row.Destination, StringComparer.OrdinalIgnoreCase))
+                if (keyDestinations.Contains(row.Destination, StringComparer.OrdinalIgnoreCase))
 				{
-					num++;
+					keyRows++;
 					if (((FieldOptions)row.Options).HasFlag(FieldOptions.Unique))
 					{
-						num2++;
+						uniqueRows++;
 					}
 				}
-				if (!flag && string.Compare(row.Destination, "{AD Track USN}", StringComparison.OrdinalIgnoreCase) == 0)
+				if (!hasAdTrackUsn && string.Compare(row.Destination, "{AD Track USN}", StringComparison.OrdinalIgnoreCase) == 0)
 				{
-					flag = true;
+					hasAdTrackUsn = true;
 				}
-				if (!flag3 && string.Compare(row.Destination, "{Find Card}", StringComparison.OrdinalIgnoreCase) == 0)
+				if (!hasFindCard && string.Compare(row.Destination, "{Find Card}", StringComparison.OrdinalIgnoreCase) == 0)
 				{
-					flag3 = true;
+					hasFindCard = true;
 				}
-                if (!flag4 && string.Compare(row.Destination, "{Copy Card}", StringComparison.OrdinalIgnoreCase) == 0)
+                if (!hasCopyCard && string.Compare(row.Destination, "{Copy Card}", StringComparison.OrdinalIgnoreCase) == 0)
                 {
-                    flag4 = true;
+                    hasCopyCard = true;
                 }
-                if (!flag2 && string.Compare(row.Destination, "{Corp Card}", StringComparison.OrdinalIgnoreCase) == 0)
+                if (!hasCorpCard && string.Compare(row.Destination, "{Corp Card}", StringComparison.OrdinalIgnoreCase) == 0)
 				{
-					flag2 = true;
+					hasCorpCard = true;
 				}
-				if (!flag6 && string.Compare(row.Destination, "{Exclusive Activate}", StringComparison.OrdinalIgnoreCase) == 0)
+				if (!hasExclusiveActivate && string.Compare(row.Destination, "{Exclusive Activate}", StringComparison.OrdinalIgnoreCase) == 0)
 				{
-					flag6 = true;
+					hasExclusiveActivate = true;
 				}
-				if (!flag5 && string.Compare(row.Destination, "Keycard", StringComparison.OrdinalIgnoreCase) == 0)
+				if (!hasKeycard && string.Compare(row.Destination, "Keycard", StringComparison.OrdinalIgnoreCase) == 0)
 				{
-					flag5 = true;
+					hasKeycard = true;
 				}
 				// The source is checked first, so the message names the source when both source
 				// and destination need a parameter.
 				if (this.RowRequiresParameter(row) && string.IsNullOrEmpty(row.Parameter))
 				{
-					string arg;
+					string requiredBy;
 					if (this.SourceRequiresParameter(row.Source))
 					{
-						arg = row.Source;
+						requiredBy = row.Source;
 					}
 					else
 					{
-						arg = row.Destination;
+						requiredBy = row.Destination;
 					}
-					list.Add(string.Format("Row {0} ({1}) requires a parameter", recordNo, arg));
+					errors.Add(string.Format("Row {0} ({1}) requires a parameter", recordNo, requiredBy));
 				}
 				recordNo++;
 			}
 			// With {Find Card} present, no key field and no Unique row are needed. More than one
 			// Unique row is still an error.
-			if (num == 0 && !flag3)
+			if (keyRows == 0 && !hasFindCard)
 			{
-				list.Add("Package does not have a Key field (" + string.Join(", ", list3) + ")");
+				errors.Add("Package does not have a Key field (" + string.Join(", ", keyDestinations) + ")");
 			}
 			// Exactly one key row must have Unique set. Two Unique rows give the "more than 1"
 			// error.
-			if (num2 == 0 && !flag3)
+			if (uniqueRows == 0 && !hasFindCard)
 			{
-				list.Add("Package has no destinations with the \"Unique\" option set.");
+				errors.Add("Package has no destinations with the \"Unique\" option set.");
 			}
-			else if (num2 > 1)
+			else if (uniqueRows > 1)
 			{
-				list.Add("Package has more than 1 destination with the \"Unique\" option set.");
+				errors.Add("Package has more than 1 destination with the \"Unique\" option set.");
 			}
-            foreach (var kv in cardRecords.Where(kv => kv.Value > 1))
+            foreach (var kv in singleUseCounts.Where(kv => kv.Value > 1))
             {
-                list.Add("Destination " + kv.Key + " can only occur one time per package.");
+                errors.Add("Destination " + kv.Key + " can only occur one time per package.");
             }
 			// {AD Track USN} needs a {LastUSN} token in the AD filter or SQL query. Any other
 			// package type is rejected.
-			if (flag)
+			if (hasAdTrackUsn)
 			{
 				AdPackage adPackage = this._package as AdPackage;
 				if (adPackage != null)
 				{
 					if (adPackage.Filter.IndexOf("{LastUSN}", StringComparison.OrdinalIgnoreCase) < 0)
 					{
-						list.Add("The (uSNChanged >={LastUSN}) element is missing from the Active Directory filter.");
+						errors.Add("The (uSNChanged >={LastUSN}) element is missing from the Active Directory filter.");
 					}
 				}
 				else
@@ -577,34 +577,34 @@ namespace ImportConfig
 					{
 						if (dbPackage.SqlQuery.IndexOf("{LastUSN}", StringComparison.OrdinalIgnoreCase) < 0)
 						{
-							list.Add("The {LastUSN} element is missing from the SQL Query.");
+							errors.Add("The {LastUSN} element is missing from the SQL Query.");
 						}
 					}
 					else
 					{
-						list.Add("The {LastUSN} destination is only supported in Active Directory and Database packages.");
+						errors.Add("The {LastUSN} destination is only supported in Active Directory and Database packages.");
 					}
 				}
 			}
 			// {Exclusive Activate} and {Copy Card} each require {Find Card}. {Corp Card} cannot be
 			// combined with {Find Card} or Keycard.
-			if (flag6 && !flag3)
+			if (hasExclusiveActivate && !hasFindCard)
 			{
-				list.Add("The {Find Card} destination is required by the {Exclusive Activate} command.");
+				errors.Add("The {Find Card} destination is required by the {Exclusive Activate} command.");
 			}
-			if (flag4 && !flag3)
+			if (hasCopyCard && !hasFindCard)
 			{
-				list.Add("The {Find Card} destination is required by the {Copy Card} command.");
+				errors.Add("The {Find Card} destination is required by the {Copy Card} command.");
 			}
-			if (flag2 & flag3)
+			if (hasCorpCard & hasFindCard)
 			{
-				list.Add("The {Find Card} destination is not compatible with the {Corp Card} command.");
+				errors.Add("The {Find Card} destination is not compatible with the {Corp Card} command.");
 			}
-			if (flag2 & flag5)
+			if (hasCorpCard & hasKeycard)
 			{
-				list.Add("The 'Keycard' destination is not compatible with the {Corp Card} command.");
+				errors.Add("The 'Keycard' destination is not compatible with the {Corp Card} command.");
 			}
-			return list;
+			return errors;
 		}
 
 		private void barBtnAutoFill_ItemClick(object sender, ItemClickEventArgs e)
