@@ -98,7 +98,7 @@ namespace ImportConfig
 			if (packageRow != null)
 			{
 				FieldOptions fieldOptions = (FieldOptions)packageRow.Options;
-				DestinationItem destinationItem = XmlSettings.Settings.Destinations().FirstOrDefault((DestinationItem s) => s.Name == packageRow.Destination);
+				DestinationItem destinationItem = XmlSettings.Settings.Destinations().FirstOrDefault(s => s.Name == packageRow.Destination);
 				string destinationName = string.Empty;
 				if (destinationItem != null)
 				{
@@ -132,7 +132,7 @@ namespace ImportConfig
 			if (e.Column == this.colDest)
 			{
 				string destinationName = string.Empty;
-				DestinationItem destinationItem = XmlSettings.Settings.Destinations().FirstOrDefault((DestinationItem s) => s.Name == (string)e.Value);
+				DestinationItem destinationItem = XmlSettings.Settings.Destinations().FirstOrDefault(s => s.Name == (string)e.Value);
 				if (destinationItem != null)
 				{
 					destinationName = destinationItem.Name;
@@ -169,7 +169,7 @@ namespace ImportConfig
 		private void repositoryItemComboBox2_CloseUp(object sender, CloseUpEventArgs e)
 		{
 			// The options and info panel update as soon as the destination dropdown closes.
-			DestinationItem destinationItem = XmlSettings.Settings.Destinations().FirstOrDefault((DestinationItem s) => s.Name == (string)e.Value);
+			DestinationItem destinationItem = XmlSettings.Settings.Destinations().FirstOrDefault(s => s.Name == (string)e.Value);
 			if (destinationItem != null)
 			{
 				this.UpdateOptionStates(destinationItem.Options);
@@ -251,7 +251,7 @@ namespace ImportConfig
 		private void btnOk_Click(object sender, EventArgs e)
 		{
 			List<string> errors = this.CheckPackageValidity();
-			if (errors.Any<string>())
+			if (errors.Any())
 			{
 				new FrmColumnErrors(errors).ShowDialog();
 				// btnOk has DialogResult.OK, so resetting it here keeps the dialog open after the
@@ -278,7 +278,7 @@ namespace ImportConfig
 		{
 			// Numbering continues after the highest SortOrder. With rows 1 to 3 and two sources
 			// selected, the new rows get 4 and 5. An empty grid starts at 1.
-			int num = (this._rows.Any<PackageRow>() ? this._rows.Max((PackageRow r) => r.SortOrder) : 0) + 1;
+			int num = (this._rows.Any() ? this._rows.Max(r => r.SortOrder) : 0) + 1;
 			foreach (SourceFieldItem sourceFieldItem in (IEnumerable<object>)this.lbxSources.SelectedItems)
 			{
 				this._rows.Add(new PackageRow
@@ -366,7 +366,7 @@ namespace ImportConfig
 			{
 				int rowHandle = selectedRows[0];
 				PackageRow pckRow = (PackageRow)this.gvRows.GetRow(rowHandle);
-				DestinationItem destinationItem = XmlSettings.Settings.Destinations().FirstOrDefault((DestinationItem s) => s.Name == pckRow.Destination);
+				DestinationItem destinationItem = XmlSettings.Settings.Destinations().FirstOrDefault(s => s.Name == pckRow.Destination);
 				if (destinationItem != null)
 				{
 					this.UpdateOptionStates(destinationItem.Options);
@@ -395,7 +395,7 @@ namespace ImportConfig
 			bool result = false;
 			// Names not in the settings source list, such as scripts and package fields, never
 			// require a parameter.
-			SourceFieldItem sourceFieldItem = XmlSettings.Settings.Sources().FirstOrDefault((SourceFieldItem s) => s.Name == source);
+			SourceFieldItem sourceFieldItem = XmlSettings.Settings.Sources().FirstOrDefault(s => s.Name == source);
 			if (sourceFieldItem != null)
 			{
 				result = sourceFieldItem.RequireParameter;
@@ -411,7 +411,7 @@ namespace ImportConfig
 		private bool DestinationRequiresParameter(string destination)
 		{
 			bool result = false;
-			var destinationItem = XmlSettings.Settings.Destinations().FirstOrDefault((DestinationItem s) => s.Name == destination);
+			var destinationItem = XmlSettings.Settings.Destinations().FirstOrDefault(s => s.Name == destination);
 			if (destinationItem != null)
 			{
 				result = destinationItem.RequireParameter;
@@ -464,11 +464,11 @@ namespace ImportConfig
 			// case-insensitive.
 			List<string> singleUseDestinations = (from s in XmlSettings.Settings.Destinations()
 			where !s.AllowMultipleUse
-			select s.Name).ToList<string>();
+			select s.Name).ToList();
 			// Key destinations are those allowing the Unique option, plus {Find Card}.
 			List<string> keyDestinations = (from d in XmlSettings.Settings.Destinations()
 			where d.Options.HasFlag(FieldOptions.Unique) || d.Name.ToLower() == "{find card}"
-			select d.Name).ToList<string>();
+			select d.Name).ToList();
 			int keyRows = 0;
 			int uniqueRows = 0;
 			bool hasAdTrackUsn = false;
@@ -609,14 +609,14 @@ namespace ImportConfig
 
 		private void barBtnAutoFill_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			int num = (this._rows.Any<PackageRow>() ? this._rows.Max((PackageRow r) => r.SortOrder) : 0) + 1;
+			int num = (this._rows.Any() ? this._rows.Max(r => r.SortOrder) : 0) + 1;
 			Console.WriteLine(string.Format("Next Sort Order: {0}", num));
 			foreach (object obj in this.lbxSources.Items)
 			{
 				SourceFieldItem selectedRow = (SourceFieldItem)obj;
 				// A source counts as used when any row's Source starts with its name, ignoring
 				// case. So a row "EmployeeId" makes the source "Employee" count as used too.
-				if (selectedRow.FromData && !this._rows.Any((PackageRow r) => r.Source.IndexOf(selectedRow.Name, StringComparison.OrdinalIgnoreCase) == 0))
+				if (selectedRow.FromData && !this._rows.Any(r => r.Source.IndexOf(selectedRow.Name, StringComparison.OrdinalIgnoreCase) == 0))
 				{
 					this._rows.Add(new PackageRow
 					{
