@@ -278,8 +278,8 @@ namespace ImportConfig
 		{
 			// Numbering continues after the highest SortOrder. With rows 1 to 3 and two sources
 			// selected, the new rows get 4 and 5. An empty grid starts at 1.
-			int num = (this._rows.Any() ? this._rows.Max(r => r.SortOrder) : 0) + 1;
-			foreach (SourceFieldItem sourceFieldItem in (IEnumerable<object>)this.lbxSources.SelectedItems)
+			int nextSortOrder = (this._rows.Any() ? this._rows.Max(r => r.SortOrder) : 0) + 1;
+			foreach (SourceFieldItem sourceFieldItem in this.lbxSources.SelectedItems)
 			{
 				this._rows.Add(new PackageRow
 				{
@@ -287,7 +287,7 @@ namespace ImportConfig
 					Destination = string.Empty,
 					Options = 0,
 					Parameter = string.Empty,
-					SortOrder = num++
+					SortOrder = nextSortOrder++
 				});
 			}
 			this.gridRows.RefreshDataSource();
@@ -609,22 +609,21 @@ namespace ImportConfig
 
 		private void barBtnAutoFill_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			int num = (this._rows.Any() ? this._rows.Max(r => r.SortOrder) : 0) + 1;
-			Console.WriteLine(string.Format("Next Sort Order: {0}", num));
-			foreach (object obj in this.lbxSources.Items)
+			int nextSortOrder = (this._rows.Any() ? this._rows.Max(r => r.SortOrder) : 0) + 1;
+			Console.WriteLine(string.Format("Next Sort Order: {0}", nextSortOrder));
+			foreach (SourceFieldItem sourceFieldItem in this.lbxSources.Items)
 			{
-				SourceFieldItem selectedRow = (SourceFieldItem)obj;
 				// A source counts as used when any row's Source starts with its name, ignoring
 				// case. So a row "EmployeeId" makes the source "Employee" count as used too.
-				if (selectedRow.FromData && !this._rows.Any(r => r.Source.IndexOf(selectedRow.Name, StringComparison.OrdinalIgnoreCase) == 0))
+				if (sourceFieldItem.FromData && !this._rows.Any(r => r.Source.IndexOf(sourceFieldItem.Name, StringComparison.OrdinalIgnoreCase) == 0))
 				{
 					this._rows.Add(new PackageRow
 					{
-						Source = selectedRow.Name,
+						Source = sourceFieldItem.Name,
 						Destination = string.Empty,
 						Options = 0,
 						Parameter = string.Empty,
-						SortOrder = num++
+						SortOrder = nextSortOrder++
 					});
 				}
 			}
