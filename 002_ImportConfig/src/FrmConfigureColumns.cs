@@ -297,18 +297,9 @@ namespace ImportConfig
 		{
 			// Delete from the highest handle down, so each deletion leaves the handles still to be
 			// deleted pointing at the same rows.
-			using (IEnumerator<int> enumerator = ((IEnumerable<int>)this.gvRows.GetSelectedRows()).OrderByDescending(delegate(int rowNo)
+			foreach (int rowHandle in this.gvRows.GetSelectedRows().OrderByDescending(rowNo => rowNo))
 			{
-				 return rowNo;
-                
-            }).GetEnumerator())
-			{
-				while (enumerator.MoveNext())
-				{
-					int rowHandle = enumerator.Current;
-					PackageRow packageRow = (PackageRow)this.gvRows.GetRow(rowHandle);
-					this.gvRows.DeleteRow(rowHandle);
-				}
+				this.gvRows.DeleteRow(rowHandle);
 			}
 			// Deleting leaves gaps in SortOrder, and the up/down buttons and new-row numbering
 			// read SortOrder.
