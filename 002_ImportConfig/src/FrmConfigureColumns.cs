@@ -310,12 +310,9 @@ namespace ImportConfig
 		{
 			if (MessageBox.Show("Are you sure you want to remove all rows?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
 			{
-				int i = 0;
-				// i never moves off 0. Each delete shifts the next row into handle 0, and the loop
-				// ends when RowCount reaches 0.
-				while (i < this.gvRows.RowCount)
+				while (this.gvRows.RowCount > 0)
 				{
-					this.gvRows.DeleteRow(i);
+					this.gvRows.DeleteRow(0);
 				}
 			}
 		}
