@@ -240,10 +240,10 @@ namespace ImportConfig
         /// </summary>
 		private void RefreshRowNumbers()
 		{
-			int num = 1;
+			int sortOrder = 1;
 			foreach (PackageRow packageRow in this._rows.OrderBy(r => r.SortOrder))
 			{
-				packageRow.SortOrder = num++;
+				packageRow.SortOrder = sortOrder++;
 			}
 			this.gvRows.RefreshData();
 		}
@@ -329,13 +329,13 @@ namespace ImportConfig
 					// Each check box's Tag holds its option bit as text, so checking the box with
 					// Tag "8" turns Options 1 into 9 and unchecking it turns 9 back into 1.
 					// int.Parse throws if a Tag is not a whole number.
-					int num = int.Parse((string)checkEdit.Tag);
+					int optionBit = int.Parse((string)checkEdit.Tag);
 					if (checkEdit.Checked)
 					{
-						packageRow.Options |= num;
+						packageRow.Options |= optionBit;
 						return;
 					}
-					packageRow.Options &= ~num;
+					packageRow.Options &= ~optionBit;
 				}
 			}
 		}
