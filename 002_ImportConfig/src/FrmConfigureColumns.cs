@@ -628,13 +628,13 @@ namespace ImportConfig
 				return;
 			}
 			PackageRow packageRow = (PackageRow)this.gvRows.GetRow(focusedRowHandle);
-			PackageRow packageRow2 = (PackageRow)this.gvRows.GetRow(focusedRowHandle - 1);
+			PackageRow rowAbove = (PackageRow)this.gvRows.GetRow(focusedRowHandle - 1);
 			int sortOrder = packageRow.SortOrder;
-			int sortOrder2 = packageRow2.SortOrder;
+			int sortOrderAbove = rowAbove.SortOrder;
 			// Moving a row swaps SortOrder with the row above. RefreshData then re-sorts the view,
 			// and focus follows the moved row.
-			packageRow.SortOrder = sortOrder2;
-			packageRow2.SortOrder = sortOrder;
+			packageRow.SortOrder = sortOrderAbove;
+			rowAbove.SortOrder = sortOrder;
 			this.gvRows.RefreshData();
 			this.gvRows.FocusedRowHandle = focusedRowHandle - 1;
 		}
@@ -649,11 +649,11 @@ namespace ImportConfig
 				return;
 			}
 			PackageRow packageRow = (PackageRow)this.gvRows.GetRow(focusedRowHandle);
-			PackageRow packageRow2 = (PackageRow)this.gvRows.GetRow(focusedRowHandle + 1);
+			PackageRow rowBelow = (PackageRow)this.gvRows.GetRow(focusedRowHandle + 1);
 			int sortOrder = packageRow.SortOrder;
-			int sortOrder2 = packageRow2.SortOrder;
-			packageRow.SortOrder = sortOrder2;
-			packageRow2.SortOrder = sortOrder;
+			int sortOrderBelow = rowBelow.SortOrder;
+			packageRow.SortOrder = sortOrderBelow;
+			rowBelow.SortOrder = sortOrder;
 			this.gvRows.RefreshData();
 			this.gvRows.FocusedRowHandle = focusedRowHandle + 1;
 		}
