@@ -166,7 +166,7 @@ namespace ImportConfig
 			}
 		}
 
-		private void repositoryItemComboBox2_CloseUp(object sender, CloseUpEventArgs e)
+		private void repoCbxDestination_CloseUp(object sender, CloseUpEventArgs e)
 		{
 			// The options and info panel update as soon as the destination dropdown closes.
 			DestinationItem destinationItem = XmlSettings.Settings.Destinations().FirstOrDefault(s => s.Name == (string)e.Value);
@@ -911,7 +911,7 @@ namespace ImportConfig
             this.repoCbxDestination.Name = "repoCbxDestination";
             this.repoCbxDestination.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.SingleClick;
             this.repoCbxDestination.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.repoCbxDestination.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.repositoryItemComboBox2_CloseUp);
+            this.repoCbxDestination.CloseUp += new DevExpress.XtraEditors.Controls.CloseUpEventHandler(this.repoCbxDestination_CloseUp);
             this.colParam.Caption = "Parameter";
             this.colParam.FieldName = "Parameter";
             this.colParam.Name = "colParam";
