@@ -1030,9 +1030,7 @@ namespace ImportConfig
             this.barBtnRowUp.Id = 5;
             this.barBtnRowUp.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("barBtnRowUp.ImageOptions.Image")));
             this.barBtnRowUp.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("barBtnRowUp.ImageOptions.LargeImage")));
-            this.barBtnRowUp.ItemShortcut = new DevExpress.XtraBars.BarShortcut((((System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.MButton) 
-            | System.Windows.Forms.Keys.Space) 
-            | System.Windows.Forms.Keys.Alt));
+            this.barBtnRowUp.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Up | System.Windows.Forms.Keys.Alt));
             this.barBtnRowUp.Name = "barBtnRowUp";
             toolTipItem2.Text = "Move Row up one.\r\nAlt+Up Arrow";
             superToolTip2.Items.Add(toolTipItem2);
@@ -1042,8 +1040,7 @@ namespace ImportConfig
             this.barBtnMoveDown.Id = 6;
             this.barBtnMoveDown.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("barBtnMoveDown.ImageOptions.Image")));
             this.barBtnMoveDown.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("barBtnMoveDown.ImageOptions.LargeImage")));
-            this.barBtnMoveDown.ItemShortcut = new DevExpress.XtraBars.BarShortcut((((System.Windows.Forms.Keys.Back | System.Windows.Forms.Keys.Space) 
-            | System.Windows.Forms.Keys.Alt)));
+            this.barBtnMoveDown.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Down | System.Windows.Forms.Keys.Alt));
             this.barBtnMoveDown.Name = "barBtnMoveDown";
             toolTipItem4.Text = "Move row down one\r\nAlt + Down Arrow";
             superToolTip4.Items.Add(toolTipItem4);
