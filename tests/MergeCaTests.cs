@@ -23,7 +23,7 @@ namespace Tests
             File.WriteAllText(w.P("ImportConfigNew.xml"), Config("cn", "mail", "title"));
             File.WriteAllText(w.P("ImportConfigXml.bak"), "stale");
 
-            Assert.Equal(0, w.Mono("003_MergeCa"));
+            Assert.Equal(0, w.Mono("MergeCa"));
             Assert.Equal(new[] { "legacyB", "legacyA" }, File.ReadAllLines(list));
             Assert.Equal(Config("cn", "legacyA", "mail", "legacyB"), File.ReadAllText(w.P("ImportConfigXml.bak")));
             Assert.Equal(Config("cn", "mail", "title"), File.ReadAllText(w.P("ImportConfig.xml")));
@@ -36,7 +36,7 @@ namespace Tests
             File.WriteAllText(w.P("ImportConfig.xml"), Config("cn"));
             File.WriteAllText(w.P("ImportConfigNew.xml"), "<config>");
 
-            Assert.Equal(1, w.Mono("003_MergeCa"));
+            Assert.Equal(1, w.Mono("MergeCa"));
             Assert.Equal(Config("cn"), File.ReadAllText(w.P("ImportConfig.xml")));
             Assert.False(File.Exists(w.P("ImportConfigXml.bak")));
             Assert.Contains("Exception", File.ReadAllText(w.P("Sample Vendor, Inc/OpenDX/MergeCa.log")));

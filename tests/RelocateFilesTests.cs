@@ -46,7 +46,7 @@ namespace Tests
         [Fact]
         public void Relocate_copies_rewrites_scripts_zips_and_removes_originals()
         {
-            Assert.Equal(0, w.Mono("001_RelocateFiles", "-S"));
+            Assert.Equal(0, w.Mono("RelocateFiles", "-S"));
             foreach (var f in new[] { "ImportSettings.ini", "Logs/Import.log", "Logs/DNAImport_Changes_1.csv", "Scripts/in.vbs", "Scripts/out.vbs", "Samples/s.csv" })
             {
                 Assert.True(File.Exists(w.P(Common + f)), f);
@@ -64,13 +64,13 @@ namespace Tests
                 Directory.GetFiles(w.P("install"), "*", SearchOption.AllDirectories).Select(Path.GetFileName).OrderBy(n => n));
             Assert.False(File.Exists(w.P("ext/out.vbs")));
 
-            Assert.Equal(1, w.Mono("001_RelocateFiles", "-S"));
+            Assert.Equal(1, w.Mono("RelocateFiles", "-S"));
         }
 
         [Fact]
         public void Keep_option_leaves_originals()
         {
-            Assert.Equal(0, w.Mono("001_RelocateFiles", "-K -S"));
+            Assert.Equal(0, w.Mono("RelocateFiles", "-K -S"));
             Assert.True(File.Exists(w.P("install/OpenDx_RelocatedFiles.zip")));
             Assert.True(File.Exists(w.P("install/Scripts/in.vbs")));
             Assert.True(File.Exists(w.P("ext/out.vbs")));
@@ -82,7 +82,7 @@ namespace Tests
         public void Missing_script_is_logged_and_the_rest_goes_on()
         {
             Settings("ext/gone.vbs", "ext/out.vbs");
-            Assert.Equal(0, w.Mono("001_RelocateFiles", "-S"));
+            Assert.Equal(0, w.Mono("RelocateFiles", "-S"));
             Assert.Contains("gone.vbs can't be copied because it does not exist", File.ReadAllText(w.P("install/Relocate.log")));
             Assert.True(File.Exists(w.P(Common + "Scripts/out.vbs")));
         }
@@ -94,7 +94,7 @@ namespace Tests
             Directory.CreateDirectory(w.P(Common + "Scripts"));
             File.WriteAllText(w.P(Common + "Samples/s.csv"), "kept");
             File.WriteAllText(w.P(Common + "Scripts/out.vbs"), "kept");
-            Assert.Equal(0, w.Mono("001_RelocateFiles", "-S"));
+            Assert.Equal(0, w.Mono("RelocateFiles", "-S"));
             Assert.Equal("kept", File.ReadAllText(w.P(Common + "Samples/s.csv")));
             Assert.True(File.Exists(w.P("install/Samples/s.csv")));
             Assert.True(File.Exists(w.P("ext/out.vbs")));

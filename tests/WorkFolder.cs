@@ -43,11 +43,11 @@ namespace Tests
         /// <summary>Full path of a name relative to the folder.</summary>
         public string P(string name) => Path.Combine(Dir, name);
 
-        /// <summary>Runs the program built from a project folder (e.g. 001_RelocateFiles) under Mono here; returns its exit code.</summary>
+        /// <summary>Runs the program built from a project folder (e.g. RelocateFiles) under Mono here; returns its exit code.</summary>
         public int Mono(string project, string args = "")
         {
             var config = Path.GetFileName(Path.GetDirectoryName(Bin));
-            var exe = Path.Combine(Root, project, "bin", config, "net48", project.Substring(project.IndexOf('_') + 1) + ".exe");
+            var exe = Path.Combine(Root, project, "bin", config, "net48", project + ".exe");
             return Run("mono", $"'{exe}' {args}");
         }
 
